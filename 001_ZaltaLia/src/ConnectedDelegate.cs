@@ -1,0 +1,7 @@
+namespace ZaltaLia
+{
+    /// <summary>
+    /// Raised with no arguments after a CAN adapter connects.
+    /// </summary>
+    public delegate void ConnectedDelegate();
+}

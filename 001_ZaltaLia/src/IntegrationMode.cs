@@ -1,0 +1,10 @@
+namespace ZaltaLia
+{
+    /// <summary>
+    /// Off is zero and is what an unset field holds.
+    /// </summary>
+    public enum IntegrationMode
+    {
+        Off = 0, Crown = 1
+    }
+}

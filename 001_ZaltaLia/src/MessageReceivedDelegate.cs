@@ -1,0 +1,7 @@
+namespace ZaltaLia
+{
+    /// <summary>
+    /// Invoked once per accepted frame, before the tracker records it.
+    /// </summary>
+    public delegate void MessageReceivedDelegate(ElreRex message);
+}
