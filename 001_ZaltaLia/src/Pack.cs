@@ -1,4 +1,3 @@
-using ZaltaLia.Resources;
 using Peak.Can.Basic;
 using System;
 using System.Collections.Generic;
@@ -346,7 +345,7 @@ namespace ZaltaLia
                             Bcm.Soc100PercentCellVoltage = (message.Data[2] + 200) / 100.0;
                             Bcm.SocZeroPercentCellVoltage = (message.Data[4] + 200) / 100.0;
                             Bcm.WarningCellVoltage = (message.Data[5] + 200) / 100.0;
-                            Bcm.CommandCompleted((int)message.Data[7]);
+                            Bcm.CommandCompleted(message.Data[7]);
                             break;
                         case 0x25:
                             Bcm.ShuntHighLevel = message.Data[0] + 200;
@@ -355,24 +354,24 @@ namespace ZaltaLia
                             Bcm.ShuntNormalLevel = message.Data[3] + 200;
                             Bcm.ShuntOffset = message.Data[4];
                             Bcm.BootSoc = message.Data[5];
-                            Bcm.CommandCompleted((int)message.Data[7]);
+                            Bcm.CommandCompleted(message.Data[7]);
                             break;
                         case 0x26:
                             // The value uses the same 10000-offset tenths encoding as Current, but
                             // with integer division, so the result is truncated to whole amps.
                             Bcm.OverCurrentDischarge = ((message.Data[0] << 8) + message.Data[1] - 10000) / 10;
                             Bcm.OverCurrentCharge = ((message.Data[2] << 8) + message.Data[3] - 10000) / 10;
-                            Bcm.CommandCompleted((int)message.Data[7]);
+                            Bcm.CommandCompleted(message.Data[7]);
                             break;
                         case 0x27:
                             Bcm.SoftShortDischarge = ((message.Data[0] << 8) + message.Data[1] - 10000) / 10;
                             Bcm.SoftShortCharge = ((message.Data[2] << 8) + message.Data[3] - 10000) / 10;
-                            Bcm.CommandCompleted((int)message.Data[7]);
+                            Bcm.CommandCompleted(message.Data[7]);
                             break;
                         case 0x28:
                             Bcm.PackType = (PackType)message.Data[0];
                             Bcm.SlaveStrings = message.Data[1];
-                            Bcm.CommandCompleted((int)message.Data[7]);
+                            Bcm.CommandCompleted(message.Data[7]);
                             break;
                         #endregion
 
@@ -408,7 +407,7 @@ namespace ZaltaLia
                         case 0x31 + 0x08:
                             Bcm.CurrentHistogram.Add(new Tuple<int, uint>(
                                 message.Data[1] * 5,
-                                message.Data[3] + (message.Data[4] * 0x100) + (message.Data[5] * 0x10000) + (message.Data[6] * 0x1000000)
+                                (uint)(message.Data[3] + (message.Data[4] * 0x100) + (message.Data[5] * 0x10000) + (message.Data[6] * 0x1000000))
                             ));
                             break;
                         case 0x32 + 0x08:
@@ -420,19 +419,19 @@ namespace ZaltaLia
                         case 0x33 + 0x08:
                             Bcm.SocChargeHistogram.Add(new Tuple<int, uint>(
                                 message.Data[1],
-                                message.Data[3] + (message.Data[4] * 0x100) + (message.Data[5] * 0x10000) + (message.Data[6] * 0x1000000)
+                                (uint)(message.Data[3] + (message.Data[4] * 0x100) + (message.Data[5] * 0x10000) + (message.Data[6] * 0x1000000))
                             ));
                             break;
                         case 0x34 + 0x08:
                             Bcm.TemperatureHistogram.Add(new Tuple<int, uint>(
                                 (message.Data[1] * 4) - 50,
-                                message.Data[3] + (message.Data[4] * 0x100) + (message.Data[5] * 0x10000) + (message.Data[6] * 0x1000000)
+                                (uint)(message.Data[3] + (message.Data[4] * 0x100) + (message.Data[5] * 0x10000) + (message.Data[6] * 0x1000000))
                             ));
                             break;
                         case 0x35 + 0x08:
                             Bcm.SocDischargeHistogram.Add(new Tuple<int, uint>(
                                 message.Data[1],
-                                message.Data[3] + (message.Data[4] * 0x100) + (message.Data[5] * 0x10000) + (message.Data[6] * 0x1000000)
+                                (uint)(message.Data[3] + (message.Data[4] * 0x100) + (message.Data[5] * 0x10000) + (message.Data[6] * 0x1000000))
                             ));
                             break;
                         // Cell temperature histograms 0x3E and 0x3F carry thermistor 0 and 1 of
@@ -445,7 +444,7 @@ namespace ZaltaLia
                                     new Tuple<int, int, uint>(
                                         0,
                                         message.Data[1] * 4 - 50,
-                                        message.Data[3] + message.Data[4] * 0x100 + message.Data[5] * 0x10000 + message.Data[6] * 0x1000000
+                                        (uint)(message.Data[3] + message.Data[4] * 0x100 + message.Data[5] * 0x10000 + message.Data[6] * 0x1000000)
                                 ));
                             }
                             else if (Bmses.ContainsKey(0x403) && message.ID == 0x102)
@@ -454,7 +453,7 @@ namespace ZaltaLia
                                     new Tuple<int, int, uint>(
                                         0,
                                         message.Data[1] * 4 - 50,
-                                        message.Data[3] + message.Data[4] * 0x100 + message.Data[5] * 0x10000 + message.Data[6] * 0x1000000
+                                        (uint)(message.Data[3] + message.Data[4] * 0x100 + message.Data[5] * 0x10000 + message.Data[6] * 0x1000000)
                                 ));
                             }
                             else if (Bmses.ContainsKey(0x406) && message.ID == 0x112)
@@ -463,7 +462,7 @@ namespace ZaltaLia
                                     new Tuple<int, int, uint>(
                                         0,
                                         message.Data[1] * 4 - 50,
-                                        message.Data[3] + message.Data[4] * 0x100 + message.Data[5] * 0x10000 + message.Data[6] * 0x1000000
+                                        (uint)(message.Data[3] + message.Data[4] * 0x100 + message.Data[5] * 0x10000 + message.Data[6] * 0x1000000)
                                 ));
                             }
                             else if (Bmses.ContainsKey(0x409) && message.ID == 0x122)
@@ -473,7 +472,7 @@ namespace ZaltaLia
                                     new Tuple<int, int, uint>(
                                         0,
                                         message.Data[1] * 4 - 50,
-                                        message.Data[3] + message.Data[4] * 0x100 + message.Data[5] * 0x10000 + message.Data[6] * 0x1000000
+                                        (uint)(message.Data[3] + message.Data[4] * 0x100 + message.Data[5] * 0x10000 + message.Data[6] * 0x1000000)
                                 ));
                             }
                             break;
@@ -484,7 +483,7 @@ namespace ZaltaLia
                                     new Tuple<int, int, uint>(
                                         1,
                                         message.Data[1] * 4 - 50,
-                                        message.Data[3] + message.Data[4] * 0x100 + message.Data[5] * 0x10000 + message.Data[6] * 0x1000000
+                                        (uint)(message.Data[3] + message.Data[4] * 0x100 + message.Data[5] * 0x10000 + message.Data[6] * 0x1000000)
                                 ));
                             }
                             else if (Bmses.ContainsKey(0x403) && message.ID == 0x102)
@@ -493,7 +492,7 @@ namespace ZaltaLia
                                     new Tuple<int, int, uint>(
                                         1,
                                         message.Data[1] * 4 - 50,
-                                        message.Data[3] + message.Data[4] * 0x100 + message.Data[5] * 0x10000 + message.Data[6] * 0x1000000
+                                        (uint)(message.Data[3] + message.Data[4] * 0x100 + message.Data[5] * 0x10000 + message.Data[6] * 0x1000000)
                                 ));
                             }
                             else if (Bmses.ContainsKey(0x406) && message.ID == 0x112)
@@ -502,7 +501,7 @@ namespace ZaltaLia
                                     new Tuple<int, int, uint>(
                                         1,
                                         message.Data[1] * 4 - 50,
-                                        message.Data[3] + message.Data[4] * 0x100 + message.Data[5] * 0x10000 + message.Data[6] * 0x1000000
+                                        (uint)(message.Data[3] + message.Data[4] * 0x100 + message.Data[5] * 0x10000 + message.Data[6] * 0x1000000)
                                 ));
                             }
                             else if (Bmses.ContainsKey(0x409) && message.ID == 0x122)
@@ -512,7 +511,7 @@ namespace ZaltaLia
                                     new Tuple<int, int, uint>(
                                         1,
                                         message.Data[1] * 4 - 50,
-                                        message.Data[3] + message.Data[4] * 0x100 + message.Data[5] * 0x10000 + message.Data[6] * 0x1000000
+                                        (uint)(message.Data[3] + message.Data[4] * 0x100 + message.Data[5] * 0x10000 + message.Data[6] * 0x1000000)
                                 ));
                             }
                             break;
@@ -523,7 +522,7 @@ namespace ZaltaLia
                                     new Tuple<int, int, uint>(
                                         0,
                                         message.Data[1] * 4 - 50,
-                                        message.Data[3] + message.Data[4] * 0x100 + message.Data[5] * 0x10000 + message.Data[6] * 0x1000000
+                                        (uint)(message.Data[3] + message.Data[4] * 0x100 + message.Data[5] * 0x10000 + message.Data[6] * 0x1000000)
                                 ));
                             }
                             else if (Bmses.ContainsKey(0x404) && message.ID == 0x102)
@@ -532,7 +531,7 @@ namespace ZaltaLia
                                     new Tuple<int, int, uint>(
                                         0,
                                         message.Data[1] * 4 - 50,
-                                        message.Data[3] + message.Data[4] * 0x100 + message.Data[5] * 0x10000 + message.Data[6] * 0x1000000
+                                        (uint)(message.Data[3] + message.Data[4] * 0x100 + message.Data[5] * 0x10000 + message.Data[6] * 0x1000000)
                                 ));
                             }
                             else if (Bmses.ContainsKey(0x407) && message.ID == 0x112)
@@ -541,7 +540,7 @@ namespace ZaltaLia
                                     new Tuple<int, int, uint>(
                                         0, 
                                         message.Data[1] * 4 - 50, 
-                                        message.Data[3] + message.Data[4] * 0x100 + message.Data[5] * 0x10000 + message.Data[6] * 0x1000000
+                                        (uint)(message.Data[3] + message.Data[4] * 0x100 + message.Data[5] * 0x10000 + message.Data[6] * 0x1000000)
                                 ));
                             }
                             else if (Bmses.ContainsKey(0x40A) && message.ID == 0x122)
@@ -551,7 +550,7 @@ namespace ZaltaLia
                                     new Tuple<int, int, uint>(
                                         0, 
                                         message.Data[1] * 4 - 50, 
-                                        message.Data[3] + message.Data[4] * 0x100 + message.Data[5] * 0x10000 + message.Data[6] * 0x1000000
+                                        (uint)(message.Data[3] + message.Data[4] * 0x100 + message.Data[5] * 0x10000 + message.Data[6] * 0x1000000)
                                 ));
                             }
                             break;
@@ -562,7 +561,7 @@ namespace ZaltaLia
                                     new Tuple<int, int, uint>(
                                         1, 
                                         message.Data[1] * 4 - 50, 
-                                        message.Data[3] + message.Data[4] * 0x100 + message.Data[5] * 0x10000 + message.Data[6] * 0x1000000
+                                        (uint)(message.Data[3] + message.Data[4] * 0x100 + message.Data[5] * 0x10000 + message.Data[6] * 0x1000000)
                                 ));
                             }
                             else if (Bmses.ContainsKey(0x404) && message.ID == 0x102)
@@ -571,7 +570,7 @@ namespace ZaltaLia
                                     new Tuple<int, int, uint>(
                                         1, 
                                         message.Data[1] * 4 - 50, 
-                                        message.Data[3] + message.Data[4] * 0x100 + message.Data[5] * 0x10000 + message.Data[6] * 0x1000000
+                                        (uint)(message.Data[3] + message.Data[4] * 0x100 + message.Data[5] * 0x10000 + message.Data[6] * 0x1000000)
                                 ));
                             }
                             else if (Bmses.ContainsKey(0x407) && message.ID == 0x112)
@@ -580,7 +579,7 @@ namespace ZaltaLia
                                     new Tuple<int, int, uint>(
                                         1, 
                                         message.Data[1] * 4 - 50, 
-                                        message.Data[3] + message.Data[4] * 0x100 + message.Data[5] * 0x10000 + message.Data[6] * 0x1000000
+                                        (uint)(message.Data[3] + message.Data[4] * 0x100 + message.Data[5] * 0x10000 + message.Data[6] * 0x1000000)
                                 ));
                             }
                             else if (Bmses.ContainsKey(0x40A) && message.ID == 0x122)
@@ -590,7 +589,7 @@ namespace ZaltaLia
                                     new Tuple<int, int, uint>(
                                         1, 
                                         message.Data[1] * 4 - 50, 
-                                        message.Data[3] + message.Data[4] * 0x100 + message.Data[5] * 0x10000 + message.Data[6] * 0x1000000
+                                        (uint)(message.Data[3] + message.Data[4] * 0x100 + message.Data[5] * 0x10000 + message.Data[6] * 0x1000000)
                                 ));
                             }
                             break;
@@ -626,13 +625,13 @@ namespace ZaltaLia
                         case 0x3B + 0x08:
                             Bcm.SocLast50ChargeHistogram.Add(new Tuple<int, uint>(
                                 message.Data[1],
-                                message.Data[3] + message.Data[4] * 0x100 + message.Data[5] * 0x10000 + message.Data[6] * 0x1000000
+                                (uint)(message.Data[3] + message.Data[4] * 0x100 + message.Data[5] * 0x10000 + message.Data[6] * 0x1000000)
                             ));
                             break;
                         case 0x3C + 0x08:
                             Bcm.SocLast50DischargeHistogram.Add(new Tuple<int, uint>(
                                 message.Data[1], 
-                                message.Data[3] + message.Data[4] * 0x100 + message.Data[5] * 0x10000 + message.Data[6] * 0x1000000
+                                (uint)(message.Data[3] + message.Data[4] * 0x100 + message.Data[5] * 0x10000 + message.Data[6] * 0x1000000)
                             ));
                             break;
                         #endregion
@@ -666,20 +665,20 @@ namespace ZaltaLia
                             Bcm.QuantumImbalVoltages[1] = (message.Data[1] + 200) / 100.0f;
                             Bcm.QuantumImbalVoltages[2] = (message.Data[2] + 200) / 100.0f;
                             Bcm.QuantumBalancing = (State)message.Data[4];
-                            Bcm.CommandCompleted((int)message.Data[7]);
+                            Bcm.CommandCompleted(message.Data[7]);
                             break;
                         case 0x54:
                             Bcm.QuantumMinutes[0] = (message.Data[0] << 8) + message.Data[1];
                             Bcm.QuantumMinutes[1] = (message.Data[2] << 8) + message.Data[3];
                             Bcm.QuantumMinutes[2] = (message.Data[4] << 8) + message.Data[5];
-                            Bcm.CommandCompleted((int)message.Data[7]);
+                            Bcm.CommandCompleted(message.Data[7]);
                             break;
                         case 0x55:
                             // Sent in thousandths. For example, 1500 gives 1.5.
                             Bcm.QuantumTimeFactor[0] = ((message.Data[0] << 8) + message.Data[1]) / 1000.0f;
                             Bcm.QuantumTimeFactor[1] = ((message.Data[2] << 8) + message.Data[3]) / 1000.0f;
                             Bcm.QuantumTimeFactor[2] = ((message.Data[4] << 8) + message.Data[5]) / 1000.0f;
-                            Bcm.CommandCompleted((int)message.Data[7]);
+                            Bcm.CommandCompleted(message.Data[7]);
                             break;
                         #endregion
 
@@ -733,13 +732,13 @@ namespace ZaltaLia
                         case 0x6C:
                             Bcm.SocLast50TimeBetweenChargeDischargeHistogram.Add(new Tuple<int, uint>(
                                 message.Data[1],
-                                message.Data[3] + message.Data[4] * 0x100 + message.Data[5] * 0x10000 + message.Data[6] * 0x1000000
+                                (uint)(message.Data[3] + message.Data[4] * 0x100 + message.Data[5] * 0x10000 + message.Data[6] * 0x1000000)
                             ));
                             break;
                         case 0x6D:
                             Bcm.SocLast50TimeBetweenDischargeChargeHistogram.Add(new Tuple<int, uint>(
                                 message.Data[1],
-                                message.Data[3] + message.Data[4] * 0x100 + message.Data[5] * 0x10000 + message.Data[6] * 0x1000000
+                                (uint)(message.Data[3] + message.Data[4] * 0x100 + message.Data[5] * 0x10000 + message.Data[6] * 0x1000000)
                             ));
                             break;
                         case 0x6E:
@@ -749,11 +748,11 @@ namespace ZaltaLia
                             Bcm.LedTriggerLevels[3] = message.Data[3];
                             Bcm.LedTriggerLevels[4] = message.Data[4];
                             Bcm.LedTriggerLevels[5] = message.Data[5];
-                            Bcm.CommandCompleted((int)message.Data[7]);
+                            Bcm.CommandCompleted(message.Data[7]);
                             break;
                         case 0x71:
                             Bcm.CurrentSensor = (CurrentSensor)message.Data[4];
-                            Bcm.CommandCompleted((int)message.Data[7]);
+                            Bcm.CommandCompleted(message.Data[7]);
                             break;
                         case 0x72:
                             Bcm.ContactorOpCheck = (State)message.Data[0];
@@ -767,7 +766,7 @@ namespace ZaltaLia
                             Bcm.LowestDischargeTemperatureCutoff = message.Data[3] - 50;
                             Bcm.LowestDischargeTemperatureChug = message.Data[4] - 50;
                             Bcm.LowestDischargeTemperatureWarning = message.Data[5] - 50;
-                            Bcm.CommandCompleted((int)message.Data[7]);
+                            Bcm.CommandCompleted(message.Data[7]);
                             break;
                         case 0x76:
                             Bcm.HighestChargeTemperatureCutoff = message.Data[0] - 50;
@@ -777,7 +776,7 @@ namespace ZaltaLia
                             Bcm.LowestChargeTemperatureCutoff = message.Data[3] - 50;
                             Bcm.LowestChargeTemperatureChug = message.Data[4] - 50;
                             Bcm.LowestChargeTemperatureWarning = message.Data[5] - 50;
-                            Bcm.CommandCompleted((int)message.Data[7]);
+                            Bcm.CommandCompleted(message.Data[7]);
                             break;
                         case 0x77:
                             Bcm.TemperatureControlState = (State)(message.Data[0] == 1 ? 1 : 0);
@@ -798,14 +797,14 @@ namespace ZaltaLia
                             {
                                 Bcm.ThermistorStates[x] = (State)((message.Data[6] >> x) & 0x01);
                             }
-                            Bcm.CommandCompleted((int)message.Data[7]);
+                            Bcm.CommandCompleted(message.Data[7]);
                             break;
                         case 0x78:
                             Bcm.OverDischargeVoltage = ((message.Data[0] << 8) + message.Data[1]) / 100.0f;
                             Bcm.OverDischargeLatch = (State)message.Data[2];
                             // Integer division by 20 drops any remainder. For example, 45 gives 2.
                             Bcm.OverDischargeTimeout = message.Data[3] / 20;
-                            Bcm.CommandCompleted((int)message.Data[7]);
+                            Bcm.CommandCompleted(message.Data[7]);
                             break;
 
                         case 0x7D:
@@ -813,7 +812,7 @@ namespace ZaltaLia
                             // Little-endian here, unlike most fields in this frame, and in tenths.
                             Bcm.BeepsPerSecond = ((message.Data[4] + (message.Data[5] << 8)) / 10);
                             Bcm.AcDetectionEnabled = System.Convert.ToBoolean(message.Data[6]);
-                            Bcm.CommandCompleted((int)message.Data[7]);
+                            Bcm.CommandCompleted(message.Data[7]);
                             NewTxId = Extensions.ToFirmwareString(Bcm.FirmwareVersion).CompareFirmwareTo("2.0.3.11") > 0;
                             break;
 
@@ -847,26 +846,26 @@ namespace ZaltaLia
                                     break;
                             }
                             Bcm.PackCapacity = ((uint)message.Data[5] << 8) + message.Data[6];
-                            Bcm.CommandCompleted((int)message.Data[7]);
+                            Bcm.CommandCompleted(message.Data[7]);
                             break;
                         case 0x90:
                             Bcm.BmsesCount = message.Data[0];
                             Bcm.ParasiticDrain = (message.Data[5] << 8) + message.Data[6];
-                            Bcm.CommandCompleted((int)message.Data[7]);
+                            Bcm.CommandCompleted(message.Data[7]);
                             break;
                         case 0x91:
                             Bcm.RegistrationEnabled = (message.Data[0] == 1);
                             Bcm.ShuntDrain = (message.Data[1] << 8) + message.Data[2];
                             Bcm.TransducerValue = (message.Data[3] << 8) + message.Data[4];
                             Bcm.BmsStartId = (message.Data[5] << 8) + message.Data[6];
-                            Bcm.CommandCompleted((int)message.Data[7]);
+                            Bcm.CommandCompleted(message.Data[7]);
                             break;
                         case 0x92:
                             // Raw units are 0.12 each. For example, 100 gives 12.0.
                             Bcm.OptoParam1 = message.Data[1] * 12.0 / 100.0;
                             Bcm.OptoParam2 = message.Data[2] * 12.0 / 100.0;
                             Bcm.OptoParam3 = message.Data[3];
-                            Bcm.CommandCompleted((int)message.Data[7]);
+                            Bcm.CommandCompleted(message.Data[7]);
                             break;
                         case 0x93:
                             Bcm.IgnoreCurrentLevel = message.Data[0] / 10;
@@ -874,14 +873,14 @@ namespace ZaltaLia
                             Bcm.OptoPolarityCharge = (message.Data[2] >> 1) & 0x01;
                             Bcm.OptoPolarityDischarge = message.Data[2] & 0x01;
                             Bcm.BaudRate = message.Data[3];
-                            Bcm.CommandCompleted((int)message.Data[7]);
+                            Bcm.CommandCompleted(message.Data[7]);
                             break;
                         case 0x94:
                             Bcm.PidLoopParam1 = (message.Data[0] << 8) + message.Data[1];
                             Bcm.PidLoopParam2 = (message.Data[2] << 8) + message.Data[3];
                             Bcm.PidLoopParam3 = (message.Data[4] << 8) + message.Data[5];
                             Bcm.IsDischargeMode = (message.Data[6] == 1);
-                            Bcm.CommandCompleted((int)message.Data[7]);
+                            Bcm.CommandCompleted(message.Data[7]);
                             break;
                         case 0x95:
                             Bcm.LatchZeroSocMinCellVoltage = message.Data[1];
@@ -890,7 +889,7 @@ namespace ZaltaLia
                             Bcm.SensorPolarity = (Polarity)(message.Data[4] == 1 ? 1 : 0);
                             Bcm.ControllerRelay2OffLevelSoc = message.Data[5];
                             Bcm.ControllerRelay = message.Data[6];
-                            Bcm.CommandCompleted((int)message.Data[7]);
+                            Bcm.CommandCompleted(message.Data[7]);
                             break;
                         case 0x96:
                             Bcm.SleepModeDischarge = message.Data[0] + message.Data[1] * 256;
@@ -918,7 +917,7 @@ namespace ZaltaLia
                             Bcm.ReportingModeParam1 = message.Data[6] & 0x01;
                             Bcm.ReportingModeParam2 = message.Data[6] & 0x01;
                             Bcm.ReportingModeParam3 = message.Data[6] & 0x01;
-                            Bcm.CommandCompleted((int)message.Data[7]);
+                            Bcm.CommandCompleted(message.Data[7]);
                             break;
                         case 0x97:
                             // 24-bit little-endian totals. The u suffix keeps the arithmetic
@@ -926,7 +925,7 @@ namespace ZaltaLia
                             Bcm.TotalDischargeAmpHours = message.Data[0] + message.Data[1] * 0x100u + message.Data[2] * 0x10000u;
                             Bcm.TotalChargeAmpHours = message.Data[3] + message.Data[4] * 0x100u + message.Data[5] * 0x10000u;
                             Bcm.BcmsCount = message.Data[6];
-                            Bcm.CommandCompleted((int)message.Data[7]);
+                            Bcm.CommandCompleted(message.Data[7]);
                             break;
                         case 0xA1:
                             switch (message.Data[6])
@@ -952,7 +951,7 @@ namespace ZaltaLia
                             // Sent in tenths of a second. Dividing by 600 gives whole minutes.
                             Bcm.BeeperDurationMinutes = (message.Data[4] + (message.Data[5] << 8)) / 600;
                             Bcm.BeeperSOCTriggerLevel = message.Data[6];
-                            Bcm.CommandCompleted((int)message.Data[7]);
+                            Bcm.CommandCompleted(message.Data[7]);
                             break;
                         #endregion
 
@@ -1145,14 +1144,14 @@ namespace ZaltaLia
                             currBms.CalValues[1] = (sbyte)message.Data[1];
                             currBms.CalValues[2] = (sbyte)message.Data[2];
                             currBms.CalValues[3] = (sbyte)message.Data[3];
-                            currBms.CommandCompleted((int)message.Data[7]);
+                            currBms.CommandCompleted(message.Data[7]);
                             break;
 
                         case 0x38:
                             currBms.CellVoltageHistogram.Add(new Tuple<int, double, uint>(
                                 message.Data[0], 
                                 (message.Data[1] * 2 + 200) / 100.0, 
-                                message.Data[3] + message.Data[4] * 0x100 + message.Data[5] * 0x10000 + message.Data[6] * 0x1000000
+                                (uint)(message.Data[3] + message.Data[4] * 0x100 + message.Data[5] * 0x10000 + message.Data[6] * 0x1000000)
                             ));
                             break;
 
@@ -1161,7 +1160,7 @@ namespace ZaltaLia
                             currBms.ShuntValues[1] = (message.Data[1] + 200) / 100.0;
                             currBms.ShuntValues[2] = (message.Data[2] + 200) / 100.0;
                             currBms.ShuntValues[3] = (message.Data[3] + 200) / 100.0;
-                            currBms.CommandCompleted((int)message.Data[7]);
+                            currBms.CommandCompleted(message.Data[7]);
                             break;
 
                         case 0x5F:
@@ -1176,22 +1175,22 @@ namespace ZaltaLia
                                     currBms.Therm2RValue = message.Data[2] * 256 + message.Data[3];
                                     break;
                             }
-                            currBms.CommandCompleted((int)message.Data[7]);
+                            currBms.CommandCompleted(message.Data[7]);
                             break;
 
                         case 0x66:
                             currBms.IsSleeping = true;
-                            currBms.CommandCompleted((int)message.Data[7]);
+                            currBms.CommandCompleted(message.Data[7]);
                             break;
 
                         case 0x7D:
                             currBms.FirmwareVersion = (Convert.ToUInt32((UInt32)message.Data[0] << 24) + Convert.ToUInt32((UInt32)message.Data[1] << 16) + Convert.ToUInt32((UInt32)message.Data[2] << 8) + Convert.ToUInt32((UInt32)message.Data[3]));
-                            currBms.CommandCompleted((int)message.Data[7]);
+                            currBms.CommandCompleted(message.Data[7]);
                             break;
 
                         case 0x80:
                             currBms.ResetsCount = (message.Data[0] << 8) + message.Data[1];
-                            currBms.CommandCompleted((int)message.Data[7]);
+                            currBms.CommandCompleted(message.Data[7]);
                             break;
 
                         case 0x87:
@@ -1202,7 +1201,7 @@ namespace ZaltaLia
                             currBms.CellsCount = message.Data[4];
                             currBms.DisplayOffTime = message.Data[5];
                             currBms.MaxDisplayTemperature = message.Data[6];
-                            currBms.CommandCompleted((int)message.Data[7]);
+                            currBms.CommandCompleted(message.Data[7]);
                             break;
 
                         case 0xAD:
@@ -1212,7 +1211,7 @@ namespace ZaltaLia
                                     currBms.Guid = Convert.ToUInt32((UInt32)message.Data[0] << 24) + Convert.ToUInt32((UInt32)message.Data[1] << 16) + Convert.ToUInt32((UInt32)message.Data[2] << 8) + Convert.ToUInt32((UInt32)message.Data[3]);
                                     break;
                             }
-                            currBms.CommandCompleted((int)message.Data[7]);
+                            currBms.CommandCompleted(message.Data[7]);
                             break;
 
                         case 0xB3:
@@ -1244,7 +1243,7 @@ namespace ZaltaLia
                             currBms.CanFormat = message.Data[2] - 1;
                             currBms.GlobalCanId = message.Data[3] * 256 + message.Data[4];
                             currBms.CanDataRate = message.Data[5] * 256 + message.Data[6];
-                            currBms.CommandCompleted((int)message.Data[7]);
+                            currBms.CommandCompleted(message.Data[7]);
                             break;
 
                         case 0xF9:
@@ -1274,7 +1273,7 @@ namespace ZaltaLia
                                     currBms.MinTemperatures[1] = CalculateTemp(message.Data[4] + 256 * message.Data[5]);
                                     break;
                             }
-                            currBms.CommandCompleted((int)message.Data[7]);
+                            currBms.CommandCompleted(message.Data[7]);
                             break;
                     }
                     break;
@@ -1356,7 +1355,7 @@ namespace ZaltaLia
         /// Writes a command to the CAN bus.
         /// </summary>
         /// <param name="command">Command to write to the CAN bus</param>
-        public virtual void WriteToCan(string command, ulong data)
+        public virtual void WriteToCan(string command, ulong data = 0)
         {
             // The base class cannot send named commands. Subclasses must override this before any
             // Set/Open/Close helper that calls it is used.

@@ -11,6 +11,8 @@ namespace ZaltaLia
         M36 =0x04,
         X36 =0x05,
         L48 =0x06,
-        C48=0x07
+        C48=0x07,
+        PHEV = 0x08,
+        PHEV2 = 0x09
     }
 }

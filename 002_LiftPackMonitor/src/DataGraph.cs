@@ -145,6 +145,11 @@ namespace LiftPackMonitor
 			_Zgc.Refresh();
         }
 
+		private string OnPointValueEvent(ZedGraphControl sender, GraphPane pane, CurveItem curve, int iPt)
+		{
+			return string.Format("{0} = {1:0.00}, Seconds = {2}", curve.Label.Text, curve[iPt].Y, curve[iPt].X);
+		}
+
 		public void Build()
 		{
 			// Build subscribes this handler every time it runs, so calling Build more than once

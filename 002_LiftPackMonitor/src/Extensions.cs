@@ -52,8 +52,8 @@ namespace LiftPackMonitor
 		{
 		    switch (value)
 		    {
-				case SleepMode.EnterSleepTimeout	: return "Sleep On Timeout";
-				case SleepMode.ExitSleepTimeout    : return "Wake Up On Timeout";
+				case SleepMode.SleepOnTimeout	: return "Sleep On Timeout";
+				case SleepMode.SleepWakeUpOnTimeout   : return "Wake Up On Timeout";
 				default: return value.ToString();
 		    }
 		}

@@ -16,7 +16,7 @@ namespace LiftPackMonitor
         /// </summary>
         int _DataReaderTimerState = 0;
 
-        public LiftPack(Settings settings) : base(settings)
+        public LiftPack(ZaltaLia.Settings settings) : base(settings)
         {
             _DataReaderTimer = new System.Timers.Timer() { Interval = 500 };
             _DataReaderTimer.Elapsed += OnDataReaderTick;

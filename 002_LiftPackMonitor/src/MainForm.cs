@@ -3,6 +3,7 @@
 #region Using Directives
 
 using ZaltaLia;
+using AutoUpdaterDotNET;
 using LiftPackMonitor.Controls;
 using NLog;
 using System;
@@ -103,10 +104,10 @@ namespace LiftPackMonitor
                     case 119:
                         if (Program.Pack.Bcm.FirmwareVersion.ToFirmwareString().CompareFirmwareTo("1.21.49.1") >= 0)
                         {
-                            lblCellTemp1.BackColor = Program.Pack.Bcm.ThermistorStates[0] == State.enabled ? SystemColors.ActiveCaption : Color.LightGray;
-                            lblCellTemp3.BackColor = Program.Pack.Bcm.ThermistorStates[1] == State.enabled ? SystemColors.ActiveCaption : Color.LightGray;
-                            lblCellTemp5.BackColor = Program.Pack.Bcm.ThermistorStates[2] == State.enabled ? SystemColors.ActiveCaption : Color.LightGray;
-                            lblCellTemp7.BackColor = Program.Pack.Bcm.ThermistorStates[3] == State.enabled ? SystemColors.ActiveCaption : Color.LightGray;
+                            lblCellTemp1.BackColor = Program.Pack.Bcm.ThermistorStates[0] == State.Enabled ? SystemColors.ActiveCaption : Color.LightGray;
+                            lblCellTemp3.BackColor = Program.Pack.Bcm.ThermistorStates[1] == State.Enabled ? SystemColors.ActiveCaption : Color.LightGray;
+                            lblCellTemp5.BackColor = Program.Pack.Bcm.ThermistorStates[2] == State.Enabled ? SystemColors.ActiveCaption : Color.LightGray;
+                            lblCellTemp7.BackColor = Program.Pack.Bcm.ThermistorStates[3] == State.Enabled ? SystemColors.ActiveCaption : Color.LightGray;
                         }
                         break;
                     case 125:
@@ -193,15 +194,15 @@ namespace LiftPackMonitor
                     }
                     else if (Program.Pack.Bcm.FirmwareVersion.ToFirmwareString().CompareFirmwareTo("2.0.3.7") > 0)
                     {
-                        _BmsControls[i, 8].Text = Program.Pack.Bcm.ThermistorStates[i * 4 + 0] == State.enabled ? currentBms.CellTemperature1.Temperature() : "N/A";
-                        _BmsControls[i, 9].Text = Program.Pack.Bcm.ThermistorStates[i * 4 + 1] == State.enabled ? currentBms.CellTemperature2.Temperature() : "N/A";
-                        _BmsControls[i, 10].Text = Program.Pack.Bcm.ThermistorStates[i * 4 + 2] == State.enabled ? currentBms.CellTemperature3.Temperature() : "N/A";
-                        _BmsControls[i, 11].Text = Program.Pack.Bcm.ThermistorStates[i * 4 + 3] == State.enabled ? currentBms.CellTemperature4.Temperature() : "N/A";
+                        _BmsControls[i, 8].Text = Program.Pack.Bcm.ThermistorStates[i * 4 + 0] == State.Enabled ? currentBms.CellTemperature1.Temperature() : "N/A";
+                        _BmsControls[i, 9].Text = Program.Pack.Bcm.ThermistorStates[i * 4 + 1] == State.Enabled ? currentBms.CellTemperature2.Temperature() : "N/A";
+                        _BmsControls[i, 10].Text = Program.Pack.Bcm.ThermistorStates[i * 4 + 2] == State.Enabled ? currentBms.CellTemperature3.Temperature() : "N/A";
+                        _BmsControls[i, 11].Text = Program.Pack.Bcm.ThermistorStates[i * 4 + 3] == State.Enabled ? currentBms.CellTemperature4.Temperature() : "N/A";
                     }
                     else
                     {
-                        _BmsControls[i, 8].Text = _BmsControls[i, 9].Text = Program.Pack.Bcm.ThermistorStates[i * 2 + 0] == State.enabled ? currentBms.CellTemperature12.Temperature() : "N/A";
-                        _BmsControls[i, 10].Text = _BmsControls[i, 11].Text = Program.Pack.Bcm.ThermistorStates[i * 2 + 1] == State.enabled ? currentBms.CellTemperature34.Temperature() : "N/A";
+                        _BmsControls[i, 8].Text = _BmsControls[i, 9].Text = Program.Pack.Bcm.ThermistorStates[i * 2 + 0] == State.Enabled ? currentBms.CellTemperature12.Temperature() : "N/A";
+                        _BmsControls[i, 10].Text = _BmsControls[i, 11].Text = Program.Pack.Bcm.ThermistorStates[i * 2 + 1] == State.Enabled ? currentBms.CellTemperature34.Temperature() : "N/A";
                     }
                     _BmsControls[i, 12].Text = currentBms.BoardTemperature.Temperature();
                 }

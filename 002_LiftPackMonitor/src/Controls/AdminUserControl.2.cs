@@ -1,4 +1,3 @@
-using Common.Log;
 using ZaltaLia;
 using System;
 using System.Collections.Generic;
@@ -30,7 +29,7 @@ namespace LiftPackMonitor.Controls
                 // one. Its old entry in Bmses is dropped before ReadData is called. Other pack
                 // types remove that id again. In both cases ReadData runs only when the selection
                 // actually changed.
-                if (Program.Pack.Bcm.PackType == PackType.FourBmsPack || Program.Pack.Bcm.PackType == PackType.ThreeBmsPack)
+                if (Program.Pack.Bcm.PackType == PackType.M36 || Program.Pack.Bcm.PackType == PackType.X36)
                 {
                     if (Globals.Selected_Bmses.Contains(Globals.Selected_Bmses[1] + 1) == false)
                     {
@@ -78,24 +77,24 @@ namespace LiftPackMonitor.Controls
                     else if (Program.Pack.Bcm.FirmwareVersion.ToFirmwareString().CompareFirmwareTo("2.0.3.7") > 0)
                     {
                         ((Label)_BmsControls[i, 10]).Text =
-                        Program.Pack.Bcm.ThermistorStates[i * 4] == ZaltaLia.State.Installed ? Helpers.Temperature(bms.CellTemperature1) : "N/A";
+                        Program.Pack.Bcm.ThermistorStates[i * 4] == ZaltaLia.State.Enabled ? Helpers.Temperature(bms.CellTemperature1) : "N/A";
 
                         ((Label)_BmsControls[i, 11]).Text =
-                        Program.Pack.Bcm.ThermistorStates[i * 4 + 1] == ZaltaLia.State.Installed ? Helpers.Temperature(bms.CellTemperature2) : "N/A";
+                        Program.Pack.Bcm.ThermistorStates[i * 4 + 1] == ZaltaLia.State.Enabled ? Helpers.Temperature(bms.CellTemperature2) : "N/A";
 
                         ((Label)_BmsControls[i, 12]).Text =
-                        Program.Pack.Bcm.ThermistorStates[i * 4 + 2] == ZaltaLia.State.Installed ? Helpers.Temperature(bms.CellTemperature3) : "N/A";
+                        Program.Pack.Bcm.ThermistorStates[i * 4 + 2] == ZaltaLia.State.Enabled ? Helpers.Temperature(bms.CellTemperature3) : "N/A";
 
                         ((Label)_BmsControls[i, 13]).Text=
-                        Program.Pack.Bcm.ThermistorStates[i * 4 + 3] == ZaltaLia.State.Installed ? Helpers.Temperature(bms.CellTemperature4) : "N/A";
+                        Program.Pack.Bcm.ThermistorStates[i * 4 + 3] == ZaltaLia.State.Enabled ? Helpers.Temperature(bms.CellTemperature4) : "N/A";
                     }
                     else
                     {
                         ((Label)_BmsControls[i, 10]).Text =
-                        ((Label)_BmsControls[i, 11]).Text = Program.Pack.Bcm.ThermistorStates[i * 2] == ZaltaLia.State.Installed ? Helpers.Temperature(bms.CellTemperature12) : "N/A";
+                        ((Label)_BmsControls[i, 11]).Text = Program.Pack.Bcm.ThermistorStates[i * 2] == ZaltaLia.State.Enabled ? Helpers.Temperature(bms.CellTemperature12) : "N/A";
 
                         ((Label)_BmsControls[i, 12]).Text =
-                        ((Label)_BmsControls[i, 13]).Text = Program.Pack.Bcm.ThermistorStates[i * 2 + 1] == ZaltaLia.State.Installed ? Helpers.Temperature(bms.CellTemperature34) : "N/A";
+                        ((Label)_BmsControls[i, 13]).Text = Program.Pack.Bcm.ThermistorStates[i * 2 + 1] == ZaltaLia.State.Enabled ? Helpers.Temperature(bms.CellTemperature34) : "N/A";
                  
                     }
 

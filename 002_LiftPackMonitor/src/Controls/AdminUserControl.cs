@@ -6,7 +6,6 @@ using System.Linq;
 using ZaltaLia;
 using System.Windows.Forms;
 using System.Timers;
-using LiftPackMonitor.Views;
 
 using static LiftPackMonitor.Globals;
 

@@ -425,7 +425,7 @@ namespace LiftPackMonitor.Controls
                         {
                             _IspTask = null;
 
-                            if (Program.Pack.Isp.IspCommandSets[IspCommand.ProgramFlash].Succeeded)
+                            if (Program.Pack.Isp.IspCommandSets[IspCommand.ProgramMemory].Succeeded)
                             {
                                 UpdateFirmwareUpdateViewModel(_FirmwareUpdateTimerState, Progress.Passed);
                                 _FirmwareUpdateTimerState = chbVerifyFlash.Checked ?
@@ -433,7 +433,7 @@ namespace LiftPackMonitor.Controls
                             }
                             else
                             {
-                                throw new IspException(IspCommand.ProgramFlash, "The Flash Memory Programming failed.");
+                                throw new IspException(IspCommand.ProgramMemory, "The Flash Memory Programming failed.");
                             }
                         }
                         break;
@@ -454,14 +454,14 @@ namespace LiftPackMonitor.Controls
                         {
                             _IspTask = null;
 
-                            if (Program.Pack.Isp.IspCommandSets[IspCommand.VerifyFlash].Succeeded)
+                            if (Program.Pack.Isp.IspCommandSets[IspCommand.ReadMemory].Succeeded)
                             {
                                 UpdateFirmwareUpdateViewModel(_FirmwareUpdateTimerState, Progress.Passed);
                                 _FirmwareUpdateTimerState = FirmwareUpdateTimerState.IspSelectEeprom;
                             }
                             else
                             {
-                                throw new IspException(IspCommand.VerifyFlash, "The Flash Memory Verification failed.");
+                                throw new IspException(IspCommand.ReadMemory, "The Flash Memory Verification failed.");
                             }
                         }
                         break;
@@ -566,7 +566,7 @@ namespace LiftPackMonitor.Controls
                         {
                             _IspTask = null;
 
-                            if (Program.Pack.Isp.IspCommandSets[IspCommand.ProgramFlash].Succeeded)
+                            if (Program.Pack.Isp.IspCommandSets[IspCommand.ProgramMemory].Succeeded)
                             {
                                 UpdateFirmwareUpdateViewModel(_FirmwareUpdateTimerState, Progress.Passed);
                                 _FirmwareUpdateTimerState = chbVerifyEeeprom.Checked ?
@@ -574,7 +574,7 @@ namespace LiftPackMonitor.Controls
                             }
                             else
                             {
-                                throw new IspException(IspCommand.ProgramFlash, "The EEPROM Memory Programming failed.");
+                                throw new IspException(IspCommand.ProgramMemory, "The EEPROM Memory Programming failed.");
                             }
                         }
                         break;
@@ -595,14 +595,14 @@ namespace LiftPackMonitor.Controls
                         {
                             _IspTask = null;
 
-                            if (Program.Pack.Isp.IspCommandSets[IspCommand.VerifyFlash].Succeeded)
+                            if (Program.Pack.Isp.IspCommandSets[IspCommand.ReadMemory].Succeeded)
                             {
                                 UpdateFirmwareUpdateViewModel(_FirmwareUpdateTimerState, Progress.Passed);
                                 _FirmwareUpdateTimerState = FirmwareUpdateTimerState.IspStartApplication;
                             }
                             else
                             {
-                                throw new IspException(IspCommand.VerifyFlash, "The EEPROM Memory Verification failed.");
+                                throw new IspException(IspCommand.ReadMemory, "The EEPROM Memory Verification failed.");
                             }
                         }
                         break;
@@ -998,19 +998,19 @@ namespace LiftPackMonitor.Controls
             {
                 task = task.ContinueWith(t =>
                 {
-                    // Settings from firmware comparing below 1.21.49 get LonWorks sleep mode and
+                    // Settings from firmware comparing below 1.21.49 get the Sleep Enable mode and
                     // Settings defaults for the thresholds. This changes the settings object
                     // itself, so the next continuation sees the new values.
                     if (settings.Bcm.FirmwareVersion.ToFirmwareString().CompareFirmwareTo("1.21.49") < 0)
                     {
-                        settings.Bcm.SleepModeState = SleepMode.LonWorks;
+                        settings.Bcm.SleepModeState = SleepMode.Enabled;
                         settings.Bcm.SleepTimeoutBelowThreshold = Settings.DefaultSleepTimeoutBelowThreshold;
                         settings.Bcm.SleepVoltageThreshold = Settings.DefaultSleepVoltageThreshold;
                     }
 
                     ulong sleepModeState;
-                    // Any positive SleepModeState is sent as LonWorks; zero or below is sent as 0.
-                    sleepModeState = ((int)settings.Bcm.SleepModeState > 0) ? (ulong)SleepMode.LonWorks : 0;
+                    // Any positive SleepModeState is sent as Enabled; zero or below is sent as 0.
+                    sleepModeState = ((int)settings.Bcm.SleepModeState > 0) ? (ulong)SleepMode.Enabled : 0;
 
                     Program.Pack.SetSleepModeSettings(sleepModeState, (ulong)settings.Bcm.SleepTimeoutBelowThreshold, settings.Bcm.SleepVoltageThreshold);
                 })

@@ -1,6 +1,5 @@
 using ZaltaLia;
 using System;
-using LiftPackMonitor.Parser;
 using NLog;
 using System.Windows.Forms;
 using System.Timers;
@@ -114,7 +113,7 @@ namespace LiftPackMonitor.Controls
 
         private void BtnEnableDisable_Click(object sender, EventArgs e)
         {
-            int enableState = Program.Pack.Bcm.QuantumBalancing == State.On ? 0 : 1;
+            int enableState = Program.Pack.Bcm.QuantumBalancing == State.Enabled ? 0 : 1;
             // The low byte holds 4 and the flag sits from bit 8. It asks for the opposite of the
             // last read state, so enabling sends 4 + 256 = 260.
             ulong param = (4 + ((ulong)enableState << 8));

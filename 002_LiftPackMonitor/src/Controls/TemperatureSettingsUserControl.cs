@@ -132,32 +132,32 @@ namespace LiftPackMonitor.Controls
                         {
                             // Setting Checked from code does not raise Click, so refreshing these
                             // boxes never sends a write back to the controller.
-                            chbTempControlState.Checked = Program.Pack.Bcm.TemperatureControlState == State.On;
-                            chbTempControlStateDischarge.Checked = Program.Pack.Bcm.TemperatureControlStateDischarge == State.On;
-                            chbTempControlStateCharge.Checked = Program.Pack.Bcm.TemperatureControlStateCharge == State.On;
-                            chbTempControlStateChargeHigh.Checked = Program.Pack.Bcm.TemperatureControlStateChargeHigh == State.On;
-                            chbTempControlStateChargeLow.Checked = Program.Pack.Bcm.TemperatureControlStateChargeLow == State.On;
+                            chbTempControlState.Checked = Program.Pack.Bcm.TemperatureControlState == State.Enabled;
+                            chbTempControlStateDischarge.Checked = Program.Pack.Bcm.TemperatureControlStateDischarge == State.Enabled;
+                            chbTempControlStateCharge.Checked = Program.Pack.Bcm.TemperatureControlStateCharge == State.Enabled;
+                            chbTempControlStateChargeHigh.Checked = Program.Pack.Bcm.TemperatureControlStateChargeHigh == State.Enabled;
+                            chbTempControlStateChargeLow.Checked = Program.Pack.Bcm.TemperatureControlStateChargeLow == State.Enabled;
 
                             // Same threshold that enables gbThermistorState. ThermistorStates must
                             // hold at least 16 entries here.
                             if (Program.Pack.Bcm.FirmwareVersion.ToFirmwareString().CompareFirmwareTo("1.21.49.1") >= 0)
                             {
-                                chbThermistor1.Checked = Program.Pack.Bcm.ThermistorStates[0] == State.On;
-                                chbThermistor2.Checked = Program.Pack.Bcm.ThermistorStates[1] == State.On;
-                                chbThermistor3.Checked = Program.Pack.Bcm.ThermistorStates[2] == State.On;
-                                chbThermistor4.Checked = Program.Pack.Bcm.ThermistorStates[3] == State.On;
-                                chbThermistor5.Checked = Program.Pack.Bcm.ThermistorStates[4] == State.On;
-                                chbThermistor6.Checked = Program.Pack.Bcm.ThermistorStates[5] == State.On;
-                                chbThermistor7.Checked = Program.Pack.Bcm.ThermistorStates[6] == State.On;
-                                chbThermistor8.Checked = Program.Pack.Bcm.ThermistorStates[7] == State.On;
-                                chbThermistor9.Checked = Program.Pack.Bcm.ThermistorStates[8] == State.On;
-                                chbThermistor10.Checked = Program.Pack.Bcm.ThermistorStates[9] == State.On;
-                                chbThermistor11.Checked = Program.Pack.Bcm.ThermistorStates[10] == State.On;
-                                chbThermistor12.Checked = Program.Pack.Bcm.ThermistorStates[11] == State.On;
-                                chbThermistor13.Checked = Program.Pack.Bcm.ThermistorStates[12] == State.On;
-                                chbThermistor14.Checked = Program.Pack.Bcm.ThermistorStates[13] == State.On;
-                                chbThermistor15.Checked = Program.Pack.Bcm.ThermistorStates[14] == State.On;
-                                chbThermistor16.Checked = Program.Pack.Bcm.ThermistorStates[15] == State.On;
+                                chbThermistor1.Checked = Program.Pack.Bcm.ThermistorStates[0] == State.Enabled;
+                                chbThermistor2.Checked = Program.Pack.Bcm.ThermistorStates[1] == State.Enabled;
+                                chbThermistor3.Checked = Program.Pack.Bcm.ThermistorStates[2] == State.Enabled;
+                                chbThermistor4.Checked = Program.Pack.Bcm.ThermistorStates[3] == State.Enabled;
+                                chbThermistor5.Checked = Program.Pack.Bcm.ThermistorStates[4] == State.Enabled;
+                                chbThermistor6.Checked = Program.Pack.Bcm.ThermistorStates[5] == State.Enabled;
+                                chbThermistor7.Checked = Program.Pack.Bcm.ThermistorStates[6] == State.Enabled;
+                                chbThermistor8.Checked = Program.Pack.Bcm.ThermistorStates[7] == State.Enabled;
+                                chbThermistor9.Checked = Program.Pack.Bcm.ThermistorStates[8] == State.Enabled;
+                                chbThermistor10.Checked = Program.Pack.Bcm.ThermistorStates[9] == State.Enabled;
+                                chbThermistor11.Checked = Program.Pack.Bcm.ThermistorStates[10] == State.Enabled;
+                                chbThermistor12.Checked = Program.Pack.Bcm.ThermistorStates[11] == State.Enabled;
+                                chbThermistor13.Checked = Program.Pack.Bcm.ThermistorStates[12] == State.Enabled;
+                                chbThermistor14.Checked = Program.Pack.Bcm.ThermistorStates[13] == State.Enabled;
+                                chbThermistor15.Checked = Program.Pack.Bcm.ThermistorStates[14] == State.Enabled;
+                                chbThermistor16.Checked = Program.Pack.Bcm.ThermistorStates[15] == State.Enabled;
                             }
                         }
                         break;
@@ -380,7 +380,7 @@ namespace LiftPackMonitor.Controls
             // The group stays disabled through the write, the 100 ms pause and the read-back
             // request, so further clicks cannot interleave.
             gbTempControlState.Enabled = false;
-            State state = chbTempControlState.Checked ? State.On : State.Off;
+            State state = chbTempControlState.Checked ? State.Enabled : State.Disabled;
             // The other four states come from the values last read from the controller, not from
             // the checkboxes. Only the clicked setting changes.
             Program.Pack.SetTemperatureControlStates(state, Program.Pack.Bcm.TemperatureControlStateDischarge, Program.Pack.Bcm.TemperatureControlStateCharge, Program.Pack.Bcm.TemperatureControlStateChargeHigh, Program.Pack.Bcm.TemperatureControlStateChargeLow);
@@ -392,7 +392,7 @@ namespace LiftPackMonitor.Controls
         private void chbTempControlStateDischarge_Click(object sender, EventArgs e)
         {
             gbTempControlState.Enabled = false;
-            State stateDischarge = chbTempControlStateDischarge.Checked ? State.On : State.Off;
+            State stateDischarge = chbTempControlStateDischarge.Checked ? State.Enabled : State.Disabled;
             Program.Pack.SetTemperatureControlStates(Program.Pack.Bcm.TemperatureControlState, stateDischarge, Program.Pack.Bcm.TemperatureControlStateCharge, Program.Pack.Bcm.TemperatureControlStateChargeHigh, Program.Pack.Bcm.TemperatureControlStateChargeLow);
             Helpers.Sleep(100);
             Program.Pack.WriteToCan("getBcmSpecs");
@@ -402,7 +402,7 @@ namespace LiftPackMonitor.Controls
         private void chbTempControlStateCharge_Click(object sender, EventArgs e)
         {
             gbTempControlState.Enabled = false;
-            State stateCharge = chbTempControlStateCharge.Checked ? State.On : State.Off;
+            State stateCharge = chbTempControlStateCharge.Checked ? State.Enabled : State.Disabled;
             Program.Pack.SetTemperatureControlStates(Program.Pack.Bcm.TemperatureControlState, Program.Pack.Bcm.TemperatureControlStateDischarge, stateCharge, Program.Pack.Bcm.TemperatureControlStateChargeHigh, Program.Pack.Bcm.TemperatureControlStateChargeLow);
             Helpers.Sleep(100);
             Program.Pack.WriteToCan("getBcmSpecs");
@@ -412,7 +412,7 @@ namespace LiftPackMonitor.Controls
         private void chbTempControlStateChargeHigh_Click(object sender, EventArgs e)
         {
             gbTempControlState.Enabled = false;
-            State stateChargeHigh = chbTempControlStateChargeHigh.Checked ? State.On : State.Off;
+            State stateChargeHigh = chbTempControlStateChargeHigh.Checked ? State.Enabled : State.Disabled;
             Program.Pack.SetTemperatureControlStates(Program.Pack.Bcm.TemperatureControlState, Program.Pack.Bcm.TemperatureControlStateDischarge, Program.Pack.Bcm.TemperatureControlStateCharge, stateChargeHigh, Program.Pack.Bcm.TemperatureControlStateChargeLow);
             Helpers.Sleep(100);
             Program.Pack.WriteToCan("getBcmSpecs");
@@ -422,7 +422,7 @@ namespace LiftPackMonitor.Controls
         private void chbTempControlStateChargeLow_Click(object sender, EventArgs e)
         {
             gbTempControlState.Enabled = false;
-            State stateChargeLow = chbTempControlStateChargeLow.Checked ? State.On : State.Off;
+            State stateChargeLow = chbTempControlStateChargeLow.Checked ? State.Enabled : State.Disabled;
             Program.Pack.SetTemperatureControlStates(Program.Pack.Bcm.TemperatureControlState, Program.Pack.Bcm.TemperatureControlStateDischarge, Program.Pack.Bcm.TemperatureControlStateCharge, Program.Pack.Bcm.TemperatureControlStateChargeHigh, stateChargeLow);
             Helpers.Sleep(100);
             Program.Pack.WriteToCan("getBcmSpecs");
@@ -470,10 +470,10 @@ namespace LiftPackMonitor.Controls
             Thermistor_Check(cb);
             // Element 0 is chbThermistor1, matching ThermistorStates[0] on read.
             State[] states = new State[16] { 
-                chbThermistor1.Checked ? State.On : State.Off, chbThermistor2.Checked ? State.On : State.Off, chbThermistor3.Checked ? State.On : State.Off, chbThermistor4.Checked ? State.On : State.Off, 
-                chbThermistor5.Checked ? State.On : State.Off, chbThermistor6.Checked ? State.On : State.Off, chbThermistor7.Checked ? State.On : State.Off, chbThermistor8.Checked ? State.On : State.Off, 
-                chbThermistor9.Checked ? State.On : State.Off, chbThermistor10.Checked ? State.On : State.Off, chbThermistor11.Checked ? State.On : State.Off, chbThermistor12.Checked ? State.On : State.Off, 
-                chbThermistor13.Checked ? State.On : State.Off, chbThermistor14.Checked ? State.On : State.Off, chbThermistor15.Checked ? State.On : State.Off, chbThermistor16.Checked ? State.On : State.Off
+                chbThermistor1.Checked ? State.Enabled : State.Disabled, chbThermistor2.Checked ? State.Enabled : State.Disabled, chbThermistor3.Checked ? State.Enabled : State.Disabled, chbThermistor4.Checked ? State.Enabled : State.Disabled, 
+                chbThermistor5.Checked ? State.Enabled : State.Disabled, chbThermistor6.Checked ? State.Enabled : State.Disabled, chbThermistor7.Checked ? State.Enabled : State.Disabled, chbThermistor8.Checked ? State.Enabled : State.Disabled, 
+                chbThermistor9.Checked ? State.Enabled : State.Disabled, chbThermistor10.Checked ? State.Enabled : State.Disabled, chbThermistor11.Checked ? State.Enabled : State.Disabled, chbThermistor12.Checked ? State.Enabled : State.Disabled, 
+                chbThermistor13.Checked ? State.Enabled : State.Disabled, chbThermistor14.Checked ? State.Enabled : State.Disabled, chbThermistor15.Checked ? State.Enabled : State.Disabled, chbThermistor16.Checked ? State.Enabled : State.Disabled
             };
             Program.Pack.SetThermistorState(states);
             Helpers.Sleep(100);

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace LiftPackMonitor.Controls
+{
+    public class GroupBoxControlEx : GroupBox
+    {
+    }
+}
