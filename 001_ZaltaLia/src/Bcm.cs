@@ -30,7 +30,7 @@ namespace ZaltaLia
         /// <summary>
         /// Serial number of the pack, as a decimal string
         /// </summary>
-        public string SerialNo { get; set; }
+        public string SerialNo { get; set; } = Pack.DefaultSerialNo;
 
         /// <summary>
         /// Communication baud rate setting
