@@ -76,7 +76,7 @@ namespace LiftPackMonitor.Controls
             {
                 // Each lambda captures this BMS's Id for the chart lookup.
                 bms.CellVoltageHistogram.ItemAdded += (p1, p2) => OnCellVoltageHistogramItemAdded(p1, p2, bms.Id);
-                bms.CellVoltageHistogram.ItemAdded += (p1, p2) => OnCellVoltageHistogram2ItemAdded(p1, p2, bms.Id);
+                bms.CellVoltageHistogram2.ItemAdded += (p1, p2) => OnCellVoltageHistogram2ItemAdded(p1, p2, bms.Id);
             }
         }
 
