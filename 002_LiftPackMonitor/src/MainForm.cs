@@ -314,7 +314,6 @@ namespace LiftPackMonitor
 
             Program.Pack.Bcm.Reset();
             Program.Pack.Bmses.Clear();
-            InitializeBms();
             Read();
         }
 
