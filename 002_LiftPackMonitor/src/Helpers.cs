@@ -128,7 +128,8 @@ namespace LiftPackMonitor
             {
                 logEvent.Properties[variable.Key] = variable.Value;
             }
-            return Path.GetFullPath(target.FileName.Render(logEvent));
+            // NLog resolves a relative file name against the program's folder, not the current one.
+            return Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, target.FileName.Render(logEvent)));
         }
 
         /// <summary>
