@@ -1772,6 +1772,7 @@ namespace LiftPackMonitor.Controls
             0,
             0,
             131072});
+            this.nudShuntValue1.ValueChanged += new System.EventHandler(this.nudShuntValue_ValueChanged);
             // 
             // btnShuntValue
             // 
