@@ -15,7 +15,7 @@ namespace LiftPackMonitor.Tests
     /// </summary>
     public class LiveDataTests
     {
-        static void WithPack(uint bcm, Action<Bench, LiftPack> body)
+        internal static void WithPack(uint bcm, Action<Bench, LiftPack> body)
         {
             using (var bench = new Bench("PCAN_STUB_PORT"))
             {
@@ -46,7 +46,7 @@ namespace LiftPackMonitor.Tests
             return codes;
         }
 
-        static void Expect(Bench bench, string frame)
+        internal static void Expect(Bench bench, string frame)
         {
             var got = bench.Receive();
             Assert.Equal(frame, got.Item1.ToString("X3") + " " + BitConverter.ToString(got.Item2).Replace('-', ' '));

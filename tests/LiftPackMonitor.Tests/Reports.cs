@@ -24,7 +24,7 @@ namespace LiftPackMonitor.Tests
             "zgcLast50DischargeHistogram", "zgcCurrentHistogram", "zgcTemperatureHistogram", "zgcCell12TempHistogram",
             "zgcCell78TempHistogram", "zgCell2", "zgCell5" };
 
-        static void Pump(Func<bool> done, int milliseconds = 20000)
+        internal static void Pump(Func<bool> done, int milliseconds = 20000)
         {
             var watch = Stopwatch.StartNew();
             while (!done() && watch.ElapsedMilliseconds < milliseconds)
@@ -34,10 +34,10 @@ namespace LiftPackMonitor.Tests
             }
         }
 
-        static T Get<T>(Control root, string name) where T : Control => (T)root.Controls.Find(name, true).First();
+        internal static T Get<T>(Control root, string name) where T : Control => (T)root.Controls.Find(name, true).First();
 
         /// <summary>Brings the button's tab to the front, as a user would, and presses it.</summary>
-        static void Click(Control root, string name)
+        internal static void Click(Control root, string name)
         {
             var button = Get<Button>(root, name);
             for (var parent = button.Parent; parent != null; parent = parent.Parent)
@@ -49,7 +49,7 @@ namespace LiftPackMonitor.Tests
 
         static IPointList Points(Control root, string chart) => Get<ZedGraphControl>(root, chart).GraphPane.CurveList[0].Points;
 
-        static string[] Column(DataGridView grid, int index) => grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[index].Value.ToString()).ToArray();
+        internal static string[] Column(DataGridView grid, int index) => grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[index].Value.ToString()).ToArray();
 
         static string[] Lines(string path)
         {
@@ -59,7 +59,7 @@ namespace LiftPackMonitor.Tests
             }
         }
 
-        static void Run(Action<Bench, MainForm> test)
+        internal static void Run(Action<Bench, MainForm> test)
         {
             using (var bench = new Bench("PCAN_STUB_PORT"))
             {
@@ -88,7 +88,7 @@ namespace LiftPackMonitor.Tests
         /// and 54 F (8), cell 5 at 3.4 V (1001) sent by the controller and cell 2 at 3.4 V (100) by
         /// the first board.
         /// </summary>
-        static void SendPack(Bench bench, uint bcm = 0x1C2, uint board = 0x400)
+        internal static void SendPack(Bench bench, uint bcm = 0x1C2, uint board = 0x400)
         {
             bench.Send(board, 0x01, 0x4A, 0x01, 0x4B, 122, 123, 0, 0x01);
             bench.Send(board + 1, 0x01, 0x4E, 0x01, 0x4F, 122, 123, 0, 0x01);

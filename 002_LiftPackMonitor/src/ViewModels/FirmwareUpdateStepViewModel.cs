@@ -1,3 +1,4 @@
+using System.ComponentModel;
 using LiftPackMonitor.Controls;
 
 namespace LiftPackMonitor.ViewModels
@@ -7,6 +8,7 @@ namespace LiftPackMonitor.ViewModels
     /// </summary>
     public class FirmwareUpdateStepViewModel
     {
+        [Browsable(false)]
         public FirmwareUpdateTimerState State { get; set; }
         public string Step { get; set; }
         public int? Attempts { get; set; }
