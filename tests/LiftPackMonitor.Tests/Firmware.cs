@@ -44,7 +44,11 @@ namespace LiftPackMonitor.Tests
     {
         const string SettingsFile = "LiftPackFirmwareSettings_2.0.3.11_87654321.json";
 
-        /// <summary>Every frame the program puts on the bus from now on, as "ID B0 .. B7", read on a worker thread.</summary>
+        /// <summary>
+        /// Every frame the program puts on the bus from now on, as "ID B0 .. B7", read on a worker
+        /// thread; but the charger heartbeat (701), which a Charger Control page of another test
+        /// may still be sending.
+        /// </summary>
         static List<string> Collect(Bench bench, Action<string> onFrame = null)
         {
             var frames = new List<string>();
@@ -56,6 +60,7 @@ namespace LiftPackMonitor.Tests
                     {
                         var got = bench.Receive();
                         var frame = got.Item1.ToString("X3") + " " + BitConverter.ToString(got.Item2).Replace('-', ' ');
+                        if (got.Item1 == 0x701) continue;
                         onFrame?.Invoke(frame);
                         lock (frames) frames.Add(frame);
                     }

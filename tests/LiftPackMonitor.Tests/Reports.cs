@@ -74,6 +74,9 @@ namespace LiftPackMonitor.Tests
                 }
                 finally
                 {
+                    // A read tick still waiting on the form would restart the read timer after the
+                    // Disconnect, and that stray reader would take frames meant for later tests.
+                    Pump(() => false, 200);
                     Program.Pack.Disconnect();
                     form.Dispose();
                     Globals.Selected_Bmses = new List<uint> { 0x400, 0x401 };
