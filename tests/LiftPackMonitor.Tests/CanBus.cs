@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
@@ -40,6 +41,20 @@ namespace LiftPackMonitor.Tests
             datagram[4] = (byte)data.Length;
             data.CopyTo(datagram, 5);
             _Socket.Send(datagram, 13, new IPEndPoint(IPAddress.Loopback, Port));
+        }
+
+        /// <summary>Sends a frame written as "ID B0 B1 .." in hex.</summary>
+        public void Send(string frame)
+        {
+            var f = frame.Split(' ').Select(x => Convert.ToUInt32(x, 16)).ToArray();
+            Send(f[0], f.Skip(1).Select(x => (byte)x).ToArray());
+        }
+
+        /// <summary>The next frame the program put on the bus, written as "ID B0 .. B7" in hex.</summary>
+        public string ReceiveFrame()
+        {
+            var got = Receive();
+            return got.Item1.ToString("X3") + " " + BitConverter.ToString(got.Item2).Replace('-', ' ');
         }
 
         /// <summary>The next frame the program put on the bus: id and its 8 data bytes.</summary>

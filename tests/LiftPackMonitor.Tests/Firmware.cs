@@ -58,9 +58,8 @@ namespace LiftPackMonitor.Tests
                 {
                     try
                     {
-                        var got = bench.Receive();
-                        var frame = got.Item1.ToString("X3") + " " + BitConverter.ToString(got.Item2).Replace('-', ' ');
-                        if (got.Item1 == 0x701) continue;
+                        var frame = bench.ReceiveFrame();
+                        if (frame.StartsWith("701 ")) continue;
                         onFrame?.Invoke(frame);
                         lock (frames) frames.Add(frame);
                     }
@@ -97,8 +96,7 @@ namespace LiftPackMonitor.Tests
                 "1C2 00 1B 00 07 00 00 00 3F",   // board 400 cell temperature 58 F: 7
                 "1C2 00 1C 00 09 00 00 00 40" }) // board 401 cell temperature 62 F: 9
             {
-                var f = frame.Split(' ').Select(x => Convert.ToUInt32(x, 16)).ToArray();
-                bench.Send(f[0], f.Skip(1).Select(x => (byte)x).ToArray());
+                bench.Send(frame);
             }
             ReportTests.Pump(() => Program.Pack.Bcm.FirmwareVersion != 0 && Program.Pack.Bmses.Count == 2 && Program.Pack.Bmses[0x401].CellTemperatureHistogram.Count == 2);
         }

@@ -40,16 +40,15 @@ namespace LiftPackMonitor.Tests
             var codes = new List<byte>();
             var done = new ManualResetEventSlim();
             pack.Bcm.CommandCompleted += code => { codes.Add(code); if (code == until) done.Set(); };
-            foreach (var f in frames.Select(f => f.Split(' ').Select(x => Convert.ToUInt32(x, 16)).ToArray()))
-                bench.Send(f[0], f.Skip(1).Select(x => (byte)x).ToArray());
+            foreach (var frame in frames)
+                bench.Send(frame);
             Assert.True(done.Wait(5000));
             return codes;
         }
 
         internal static void Expect(Bench bench, string frame)
         {
-            var got = bench.Receive();
-            Assert.Equal(frame, got.Item1.ToString("X3") + " " + BitConverter.ToString(got.Item2).Replace('-', ' '));
+            Assert.Equal(frame, bench.ReceiveFrame());
         }
 
         [Fact]
