@@ -81,9 +81,9 @@ namespace LiftPackMonitor
                 csLog.AppendFormat("0% SOC Cell Voltage: {0:F2}", Program.Pack.Bcm.SocZeroPercentCellVoltage).AppendLine();
                 csLog.AppendFormat("Sensor Polarity: {0}", Program.Pack.Bcm.SensorPolarity).AppendLine();
                 csLog.AppendFormat("Transducer Value: {0}", Program.Pack.Bcm.TransducerValue).AppendLine();
-                // The stored value is in tenths, so dividing by 10f gives one decimal place. For
-                // example, a raw 25 prints as 2.5.
-                csLog.AppendFormat("Ignore Current Level: {0:F1}", Program.Pack.Bcm.IgnoreCurrentLevel / 10f).AppendLine();
+                // The stored value is already in whole amps (Pack divides the raw tenths by 10), so it
+                // prints as the Admin tab shows it. For example, a raw 25 prints as 2.0.
+                csLog.AppendFormat("Ignore Current Level: {0:F1}", Program.Pack.Bcm.IgnoreCurrentLevel).AppendLine();
                 csLog.AppendFormat("State of Charge: {0}", Program.Pack.Bcm.StateOfCharge).AppendLine();
                 csLog.AppendFormat("Pack Capacity: {0:F2}Ah", Program.Pack.Bcm.AmpHours).AppendLine();
                 // Selected_Bmses must hold at least two entries, and both must be valid keys or

@@ -233,7 +233,9 @@ namespace LiftPackMonitor.Tests
                 Array.ForEach(Directory.GetFiles(Settings.LogFolder, Serial + "_*.log"), File.Delete);
                 File.Delete(zip);
                 SendPack(bench);
-                Pump(() => Program.Pack.Bcm.SerialNo == Serial && Program.Pack.Bmses.Count == 2 && Program.Pack.Bmses[0x400].CellVoltageHistogram.Count == 1);
+                bench.Send("1C2 19 00 00 00 00 00 00 93");   // Ignore Current Level, raw 25
+                Pump(() => Program.Pack.Bcm.SerialNo == Serial && Program.Pack.Bmses.Count == 2 && Program.Pack.Bmses[0x400].CellVoltageHistogram.Count == 1
+                    && Program.Pack.Bcm.IgnoreCurrentLevel == 2);
 
                 Click(form, "btnSaveValues");
                 Dictionary<string, string> entries = null;
@@ -250,6 +252,16 @@ namespace LiftPackMonitor.Tests
                 Assert.StartsWith("20\t59" + Environment.NewLine + "20\t61", entries[Serial + "_SocHistogram.log"]);
                 Assert.StartsWith("2\t3.40\t100", entries[Serial + "_Bms400VoltageHistogram.log"]);
                 Assert.StartsWith("0\t50.00\t6", entries[Serial + "_CellTemperatureHistogram.log"]);
+
+                // A second save, after the state of charge changes, holds only its own report.
+                File.Delete(zip);
+                bench.Send(0x1C2, 0x27, 0x8D, 60, 127, 0, 0x10, 0xE1, 0x08);
+                Pump(() => Program.Pack.Bcm.StateOfCharge == 60);
+                Click(form, "btnSaveValues");
+                Pump(() => (entries = Unzip(zip)) != null);
+                var report = entries[Serial + "_ControllerSettings.log"].Split(new[] { Environment.NewLine }, StringSplitOptions.None);
+                Assert.Equal("State of Charge: 60", Assert.Single(report, l => l.StartsWith("State of Charge")));
+                Assert.Contains("Ignore Current Level: 2.0", report);
             });
         }
 
