@@ -400,10 +400,10 @@ namespace ZaltaLia
                     // The start address is rebuilt from the request so each reply is compared with
                     // the matching slice of the image.
                     int index = (TxMessages[i].Data[1] << 8) + TxMessages[i].Data[2];
-                    // The reply DLC sets how many bytes are compared, so a short reply is checked
-                    // only over the bytes it holds.
+                    // The reply's DLC bytes must equal the whole slice asked for, so a short reply
+                    // fails.
                     byte length = IspCommandSets[Command].RxMessages[i].DLC;
-                    if (!IspCommandSets[Command].RxMessages[i].Data.Take(length).SequenceEqual(_HexFileBytes.Skip(index).Take(length)))
+                    if (!IspCommandSets[Command].RxMessages[i].Data.Take(length).SequenceEqual(_HexFileBytes.Skip(index).Take(8)))
                     {
                         IspCommandSets[Command].Succeeded = false;
                         break;
@@ -612,9 +612,7 @@ namespace ZaltaLia
                     int index = 1;
                     Byte byteCount = Convert.ToByte(line.Substring(index, 2), 16);
                     index = index + 2;
-                    // Int16 makes addresses at or above 0x8000 negative, and then no gap padding
-                    // happens.
-                    Int16 startAddres = Convert.ToInt16(line.Substring(index, 4), 16);
+                    UInt16 startAddres = Convert.ToUInt16(line.Substring(index, 4), 16);
                     index = index + 4;
                     Byte recordType = Convert.ToByte(line.Substring(index, 2), 16);
                     if (recordType > 0)

@@ -396,13 +396,17 @@ namespace ZaltaLia
                             }
                             // Four cells per board, so cell index Data[0] (1-based) picks the
                             // board offset. For example, cell 6 on 0x102 goes to 0x403 + (5/4) =
-                            // 0x404. The indexer throws if that board has not been seen yet.
-                            Bmses[key + (uint)((message.Data[0] - 1) / 4)].CellVoltageHistogram2.Add(
-                                new Tuple<int, int, double>(
-                                    message.Data[0],
-                                    message.Data[1],
-                                    message.Data[3] + (message.Data[4] << 8) + (message.Data[5] << 16) + (message.Data[6] << 24)
-                            ));
+                            // 0x404. The frame is dropped if that board has not been seen yet.
+                            key += (uint)((message.Data[0] - 1) / 4);
+                            if (Bmses.ContainsKey(key))
+                            {
+                                Bmses[key].CellVoltageHistogram2.Add(
+                                    new Tuple<int, int, double>(
+                                        message.Data[0],
+                                        message.Data[1],
+                                        message.Data[3] + (message.Data[4] << 8) + (message.Data[5] << 16) + (message.Data[6] << 24)
+                                ));
+                            }
                             break;
                         case 0x31 + 0x08:
                             Bcm.CurrentHistogram.Add(new Tuple<int, uint>(
@@ -1334,10 +1338,8 @@ namespace ZaltaLia
         /// <returns>Cell temp in Fahrenheit</returns>
         private int CalculateTemp(int rawData)
         {
-            // This scale divides by 256 while the voltages above divide by 1024. Raw values at or
-            // above 256 give a divider voltage of 5 V or more, and the log input becomes infinite
-            // or negative.
-            double voltage = (rawData / 256.0) * 5.0;
+            // A 10-bit reading on a 5 V reference, as the voltages above.
+            double voltage = (rawData / 1024.0) * 5.0;
             // Divider ratio R/R25 from a thermistor on a 5 V supply. Log(ratio)/4250 + 1/298.15 is
             // the Beta equation with B = 4250 and T0 = 25 °C in kelvin, then converted to
             // Fahrenheit.

@@ -86,7 +86,7 @@ namespace ZaltaLia
         {
             // Stopping first keeps ticks from overlapping while a read drains the queue, and the
             // next interval counts from the end of this read. If a read throws, the restart below
-            // is not reached.
+            // is not reached, and it is skipped once Disconnect has run.
             _ReadMessageTimer.Stop();
             if (PeakCanAdapter)
             {
@@ -97,7 +97,10 @@ namespace ZaltaLia
                 InnoRead();
             }
 
-            _ReadMessageTimer.Start();
+            lock (_ReadMessageTimer)
+            {
+                if (IsConnected) _ReadMessageTimer.Start();
+            }
         }
 
         
@@ -169,11 +172,10 @@ namespace ZaltaLia
                     }
 
                     IsConnected = true;
-                    // Connected is raised before the adapter flags are set, so a handler calling
-                    // WriteMessage here finds no adapter selected.
-                    if (Connected != null) Connected.Invoke();
+                    // The adapter flags are set before Connected, so a handler may write at once.
                     PeakCanAdapter = true;
                     InnoAdapter = false;
+                    if (Connected != null) Connected.Invoke();
                     //We should be connected, start reading messages
                     _ReadMessageTimer.Start();
                 }
@@ -229,10 +231,10 @@ namespace ZaltaLia
             }
 
             IsConnected = true;
-            if (Connected != null) Connected.Invoke();
-            //Start reading messages
             PeakCanAdapter = false;
             InnoAdapter = true;
+            if (Connected != null) Connected.Invoke();
+            //Start reading messages
             _ReadMessageTimer.Start();
 
         }
@@ -259,8 +261,13 @@ namespace ZaltaLia
         /// </summary>
         public void Disconnect()
         {
-            // Stopped first so no new read tick starts on a channel that is being released.
-            _ReadMessageTimer.Stop();
+            // Stopped first so no new read tick starts on a channel that is being released, and
+            // under the lock so that a running tick does not start the timer again.
+            lock (_ReadMessageTimer)
+            {
+                _ReadMessageTimer.Stop();
+                IsConnected = false;
+            }
             switch (PeakCanAdapter)
             {
                 case true:
@@ -275,7 +282,6 @@ namespace ZaltaLia
                     }
                     break;
             }
-            IsConnected = false;
             if (Disconnected != null)
             {
                 Disconnected.Invoke();
@@ -356,16 +362,11 @@ namespace ZaltaLia
                     if (recframe.echo_id == UInt32.MaxValue)
                     {
                         // Reached only for frames whose echo ID is all ones, and other frames are
-                        // skipped. When not flashing, an ID above 0x20000000 makes this loop read
-                        // and drop every remaining queued frame. retValue then ends false, so the
-                        // outer loop stops too.
-                        if ((recframe.can_id > 0x20000000) && (!isFlashing))
+                        // skipped. When not flashing, a frame with the error flag (0x20000000) in
+                        // its ID is dropped alone; extended IDs (top bit set) are kept.
+                        if (((recframe.can_id & 0x20000000) != 0) && (!isFlashing))
                         {
                             //If isn't error throw, silent toss
-                            do
-                            {
-                                retValue = usbIO.getInnoMakerDeviceBuf(InnoDongle, b, (int)_byte);
-                            } while (retValue);
                         }
                         else if (filterMessages)
                         {
@@ -413,8 +414,8 @@ namespace ZaltaLia
         /// </summary>
         private void ReadMessage()
         {
-            // The loop ends once the status has the queue-empty bit set, even when other error
-            // bits are combined with it.
+            // The loop ends at the first status that is not OK: the empty queue or an error,
+            // which the next tick reads again.
             do
             {
                 TPCANMsg message;
@@ -453,7 +454,8 @@ namespace ZaltaLia
                             }
                         }
                         catch { }
-                        MessageTracker.AddMessage(m);
+                        // A filtered or unconverted frame leaves m empty and is not tracked.
+                        if (m.Data != null) MessageTracker.AddMessage(m);
                     }
                 }
                 else
@@ -467,11 +469,11 @@ namespace ZaltaLia
                     }
                     CanBusErrors[CanBusStatus]++;
                 }
-            } while (IsConnected && !(Convert.ToBoolean(CanBusStatus & TPCANStatus.PCAN_ERROR_QRCVEMPTY)));
+            } while (IsConnected && CanBusStatus == TPCANStatus.PCAN_ERROR_OK);
         }
         /// <summary>
-        /// Sends through the selected adapter, checking PCAN first. MessageWritten is then raised
-        /// in every case, without the optional command.
+        /// Sends through the selected adapter, checking PCAN first. MessageWritten is then raised,
+        /// without the optional command; a failed write throws instead.
         /// </summary>
         public void WriteMessage(ref ElreRex message) {
             switch (PeakCanAdapter)
@@ -504,7 +506,11 @@ namespace ZaltaLia
                 writeMessage.DATA[i] = message.Data[i];
             }
             //Write the message to the bus
-            PCANBasic.Write(_Handle, ref writeMessage);
+            TPCANStatus result = PCANBasic.Write(_Handle, ref writeMessage);
+            if (result != TPCANStatus.PCAN_ERROR_OK)
+            {
+                throw new Exception(GetFormatedError(result));
+            }
         }
         //Called for Inno write adapter
         public void WriteMessageI(ref ElreRex message) {
@@ -523,7 +529,10 @@ namespace ZaltaLia
             //Write the message to the bus
             byte[] bytes = StructureHelper.StructToBytes(txframe);
             // The frame is marshalled to its native byte layout before sending.
-            usbIO.sendInnoMakerDeviceBuf(InnoDongle, bytes, bytes.Length);
+            if (!usbIO.sendInnoMakerDeviceBuf(InnoDongle, bytes, bytes.Length))
+            {
+                throw new Exception("CAN dongle write failed.");
+            }
         }
 
 
@@ -593,7 +602,11 @@ namespace ZaltaLia
 
         protected virtual void Dispose(bool disposing)
         {
-
+            if (disposing)
+            {
+                if (IsConnected) Disconnect();
+                _ReadMessageTimer.Dispose();
+            }
         }
 
         #endregion

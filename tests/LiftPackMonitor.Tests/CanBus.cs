@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -88,6 +89,9 @@ namespace LiftPackMonitor.Tests
                 var received = new ManualResetEventSlim();
                 ElreRex got = default(ElreRex);
                 can.MessageReceived += m => { got = m; received.Set(); };
+                int written = 0;
+                can.MessageWritten += (m, command) => written++;
+                var message = can.CreateMessage(0x5C2, 0xA2, 0, 0, 0, 0, 0, 0, 0xFB);
                 can.Connect(TPCANBaudrate.PCAN_BAUD_125K);
                 try
                 {
@@ -100,11 +104,47 @@ namespace LiftPackMonitor.Tests
                     Assert.True(can.MessageTracker.MessageFlowing(0x1C2, 8, TimeSpan.FromSeconds(1)));
                     Assert.False(can.MessageTracker.MessageFlowing(0x400, TimeSpan.FromMilliseconds(50)));
 
-                    var message = can.CreateMessage(0x5C2, 0xA2, 0, 0, 0, 0, 0, 0, 0xFB);
                     can.WriteMessage(ref message);
                     var frame = bench.Receive();
                     Assert.Equal(0x5C2u, frame.Item1);
                     Assert.Equal(new byte[] { 0xA2, 0, 0, 0, 0, 0, 0, 0xFB }, frame.Item2);
+
+                    // While a filter passes only the bootloader's ids, other frames are not tracked.
+                    can.Filter(0, 6);
+                    received.Reset();
+                    bench.Send(0x1C2, 1);
+                    bench.Send(0x003, 2);
+                    Assert.True(received.Wait(3000));
+                    Assert.False(can.MessageTracker.MessageFlowing(0x000, TimeSpan.FromMilliseconds(50)));
+                }
+                finally
+                {
+                    can.Dispose();
+                }
+                // Disposed: the channel is closed, and a write to it fails and is not reported.
+                Assert.False(can.IsConnected);
+                Assert.ThrowsAny<Exception>(() => can.WriteMessage(ref message));
+                Assert.Equal(1, written);
+            }
+        }
+
+        [Fact]
+        public void DongleDropsAnErrorFrameAloneAndPassesExtendedIds()
+        {
+            using (var bench = new Bench("INNOMAKER_STUB_PORT"))
+            {
+                var can = new PeakCan(10);
+                var ids = new List<uint>();
+                var received = new ManualResetEventSlim();
+                can.MessageReceived += m => { ids.Add(m.ID); if (m.ID == 0x1C2) received.Set(); };
+                can.Connect(TPCANBaudrate.PCAN_BAUD_125K);
+                try
+                {
+                    bench.Send(0x20000004, 0, 0, 0, 0, 0, 0, 0, 0);   // error frame
+                    bench.Send(0x80000123, 1);                       // extended id
+                    bench.Send(0x1C2, 2);
+                    Assert.True(received.Wait(3000));
+                    Assert.Equal(new[] { 0x80000123u, 0x1C2u }, ids);
                 }
                 finally
                 {

@@ -151,6 +151,11 @@ namespace LiftPackMonitor.Tests
             LiveDataTests.WithPack(0x1C2, (bench, pack) =>
             {
                 Assert.Equal(new byte[] { 1, 2, 3, 4, 0, 0, 0, 0, 0xAA, 0xBB }, pack.Isp.GetHexFileBytes(hex));
+                var high = Path.GetTempFileName();
+                File.WriteAllLines(high, new[] { ":0100000001FE", ":01800000027D", ":00000001FF" });
+                var image = pack.Isp.GetHexFileBytes(high);
+                File.Delete(high);
+                Assert.Equal(new byte[] { 1, 0, 2 }, new[] { image[0], image[0x7FFF], image[0x8000] });
 
                 var program = pack.Isp.ProgramFlash(hex, TimeSpan.FromSeconds(1));
                 LiveDataTests.Expect(bench, "001 00 00 00 00 09 00 00 00");   // range 0 to 9

@@ -15,22 +15,16 @@ namespace LiftPackMonitor.Tests
     /// </summary>
     public class LiveDataTests
     {
-        internal static void WithPack(uint bcm, Action<Bench, LiftPack> body)
+        internal static void WithPack(uint bcm, Action<Bench, LiftPack> body, string adapter = "PCAN_STUB_PORT")
         {
-            using (var bench = new Bench("PCAN_STUB_PORT"))
+            using (var bench = new Bench(adapter))
             {
                 var pack = new LiftPack(new ZaltaLia.Settings());
                 // As MainForm does on load and the BCM selector on a change.
                 pack.Bcm.Id = pack.GlobalMessageId = bcm;
                 pack.Connect(10, TPCANBaudrate.PCAN_BAUD_125K);
                 try { body(bench, pack); }
-                finally
-                {
-                    // A Disconnect inside a read tick lets that tick restart the read timer, and the
-                    // stray reader would then take frames meant for later tests: wait until idle.
-                    Thread.Sleep(100);
-                    pack.Disconnect();
-                }
+                finally { pack.Disconnect(); }
             }
         }
 
@@ -89,6 +83,7 @@ namespace LiftPackMonitor.Tests
                     "400 01 4A 01 4B 7A 7B 05 01",   // cells 3.30 3.31, 72 73 F, shunts 2 and 4
                     "400 01 49 01 4C 7C 7D 80 02",   // cells 3.29 3.32, 74 75 F, board 78 F
                     "400 01 02 00 07 00 00 00 7D",   // board firmware 1.2.0.7
+                    "400 00 02 00 01 00 03 03 F9",   // minimum temperatures, 10-bit 256 and 768
                     "1C2 10 27 00 20 4E 00 01 97",   // Ah throughput 10000 / 20000
                     "1C2 00 BC 61 4E B0 04 14 AD");  // serial number 12345678
                 var bcm = pack.Bcm;
@@ -101,7 +96,8 @@ namespace LiftPackMonitor.Tests
                 Assert.Equal(new[] { false, true, false, true }, bms.ShuntFlags);
                 Assert.Equal(new[] { 72, 73, 74, 75, 78 }, new[] { bms.CellTemperature1, bms.CellTemperature2, bms.CellTemperature3, bms.CellTemperature4, bms.BoardTemperature });
                 Assert.Equal("1.2.0.7", bms.FirmwareVersion.ToFirmwareString());
-                Assert.Equal(new byte[] { 0x7D }, boardCodes);
+                Assert.Equal(new[] { 121.0, 38.0 }, bms.MinTemperatures.ToArray());
+                Assert.Equal(new byte[] { 0x7D, 0xF9 }, boardCodes);
             });
         }
 
@@ -120,6 +116,20 @@ namespace LiftPackMonitor.Tests
                 Assert.Equal(new object[] { 0x102u, 2.0f, 50, "2" }, new object[] { pack.Bcm.Id, pack.Bcm.Current, pack.Bcm.StateOfCharge, pack.Bcm.SerialNo });
                 Assert.Equal(new[] { true, false, false, false, false, false }, pack.Bcm.LedStates);
             });
+        }
+
+        [Fact]
+        public void CellVoltageHistogramOfAnUnseenBoardIsDropped()
+        {
+            // Through the dongle, where an exception in the receive handler would stop reading.
+            WithPack(0x102, (bench, pack) =>
+            {
+                Play(bench, pack, 0xAD,
+                    "102 05 01 00 10 00 00 00 38",   // cell 5's voltage histogram: board 0x404
+                    "102 00 00 00 02 00 00 00 AD");
+                Assert.Equal("2", pack.Bcm.SerialNo);
+                Assert.Empty(pack.Bmses);
+            }, "INNOMAKER_STUB_PORT");
         }
 
         [Fact]
