@@ -44,11 +44,7 @@ namespace LiftPackMonitor.Tests
     {
         const string SettingsFile = "LiftPackFirmwareSettings_2.0.3.11_87654321.json";
 
-        /// <summary>
-        /// Every frame the program puts on the bus from now on, as "ID B0 .. B7", read on a worker
-        /// thread; but the charger heartbeat (701), which a Charger Control page of another test
-        /// may still be sending.
-        /// </summary>
+        /// <summary>Every frame the program puts on the bus from now on, as "ID B0 .. B7", read on a worker thread.</summary>
         static List<string> Collect(Bench bench, Action<string> onFrame = null)
         {
             var frames = new List<string>();
@@ -59,7 +55,6 @@ namespace LiftPackMonitor.Tests
                     try
                     {
                         var frame = bench.ReceiveFrame();
-                        if (frame.StartsWith("701 ")) continue;
                         onFrame?.Invoke(frame);
                         lock (frames) frames.Add(frame);
                     }

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Linq;
 using System.Threading;
+using System.Windows.Forms;
 using LiftPackMonitor.Controls;
 using Peak.Can.Basic;
 using Xunit;
@@ -241,6 +243,43 @@ namespace LiftPackMonitor.Tests
                         Expect(bench, "60A 23 71 22 00 34 73 00 00");               // voltage
                         Expect(bench, "701 05 00 00 00 00 00 00 00");               // heartbeat answer, each second
                         Assert.True(pack.Bcm.ChargerReady && pack.Bcm.ChargerRelay);
+                        // One answer each second, though two frames came between the heartbeat and ready.
+                        var answers = 0;
+                        for (var watch = Stopwatch.StartNew(); watch.ElapsedMilliseconds < 3000; answers++)
+                            Expect(bench, "701 05 00 00 00 00 00 00 00");
+                        Assert.InRange(answers, 2, 4);
+                    }
+                }
+                finally
+                {
+                    Program.Pack = before;
+                }
+            });
+        }
+
+        [Fact]
+        public void ChargerRampSendsZeroCurrentWhenStoppedOrOver()
+        {
+            WithPack(0x1C2, (bench, pack) =>
+            {
+                var before = Program.Pack;
+                Program.Pack = pack;
+                try
+                {
+                    using (var charger = new ChargerControl())
+                    {
+                        var button = ReportTests.Get<Button>(charger, "btnCurrentSet");
+                        ReportTests.Get<NumericUpDown>(charger, "nudCurrent").Value = 12.5m;
+                        ReportTests.Get<NumericUpDown>(charger, "nudSecond").Value = 1;
+                        ReportTests.Get<Button>(charger, "btnConnectCanBus").PerformClick();
+                        button.PerformClick();                                      // Start
+                        Expect(bench, "60A 2B 70 60 00 C8 00 00 00");               // 12.5 A
+                        ReportTests.Pump(() => button.Text == "Start", 5000);
+                        Expect(bench, "60A 2B 70 60 00 00 00 00 00");               // the set second is over: 0 A
+                        button.PerformClick();                                      // Start
+                        Expect(bench, "60A 2B 70 60 00 C8 00 00 00");
+                        button.PerformClick();                                      // Stop
+                        Expect(bench, "60A 2B 70 60 00 00 00 00 00");
                     }
                 }
                 finally

@@ -8,6 +8,7 @@ namespace LiftPackMonitor.Controls
     public class ChargerControl : UserControl
     {
         private System.Windows.Forms.Timer rampTimer;
+        private System.Timers.Timer heartBeatTimer;
         private int rampTime;
         private int totalTime;
 
@@ -34,6 +35,12 @@ namespace LiftPackMonitor.Controls
                 rampTimer.Stop();
                 rampTime = 0;
                 btnCurrentSet.Text = "Start";
+                // The set time is over, so the charger is set to zero current, if the bus is still
+                // connected.
+                if (Program.Pack.CanBus != null && Program.Pack.CanBus.IsConnected)
+                {
+                    SetCurrent(0);
+                }
                 return;
             }
             TimeSpan tSetTimeSpan = TimeSpan.FromSeconds(++rampTime);
@@ -145,24 +152,28 @@ namespace LiftPackMonitor.Controls
 
         private void ResponseToHeartBeat()
         {
+            // One repeating timer answers for the life of the control; a heartbeat seen again
+            // before ChargerReady finds it already running.
+            if (heartBeatTimer != null)
+            {
+                return;
+            }
             byte[] data = new byte[1];
 
             data[0] = 5;
 
             ElreRex message = Program.Pack.CanBus.CreateMessage(1793, data);
 
-            // Every call starts another repeating timer that is never stopped, so each heartbeat
-            // seen before ChargerReady adds one more 1-second sender of this frame.
-            System.Timers.Timer timer = new System.Timers.Timer
+            heartBeatTimer = new System.Timers.Timer
             {
                 Interval = 1000,
                 AutoReset = true
             };
-            timer.Elapsed += (object s, ElapsedEventArgs e) =>
+            heartBeatTimer.Elapsed += (object s, ElapsedEventArgs e) =>
             {
                 Program.Pack.WriteMessage(ref message);
             };
-            timer.Start();
+            heartBeatTimer.Start();
         }
 
         #region Ramp
@@ -172,9 +183,8 @@ namespace LiftPackMonitor.Controls
             // Minutes and seconds each allow up to 60, so 0:60:60 gives 3660 s, the same as
             // 1:01:00.
             totalTime = 3600 * Convert.ToInt32(nudHour.Value) + 60 * Convert.ToInt32(nudMinute.Value) + Convert.ToInt32(nudSecond.Value);
-            // The current is sent on both Start and Stop, so pressing Stop resends the selected
-            // current rather than clearing it.
-            SetCurrent(Convert.ToDouble(nudCurrent.Value));
+            // Start sends the selected current and Stop sends zero.
+            SetCurrent(text == "Start" ? Convert.ToDouble(nudCurrent.Value) : 0);
             if (text == "Start")
             {
                 rampTimer.Start();
@@ -195,6 +205,11 @@ namespace LiftPackMonitor.Controls
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                rampTimer.Dispose();
+                heartBeatTimer?.Dispose();
             }
             // The bus disconnects on every Dispose call, whatever the value of disposing.
             Program.Pack.Disconnect();
