@@ -159,10 +159,10 @@ namespace LiftPackMonitor
             if (!InvokeRequired)
                 return;
 
-            if (!Program.Pack.Bmses.ContainsKey(Globals.Selected_Bmses[0]) || !Program.Pack.Bmses.ContainsKey(Globals.Selected_Bmses[1])) return;
-
             BeginInvoke((Action)(() =>
             {
+                if (!Program.Pack.Bmses.ContainsKey(Globals.Selected_Bmses[0]) || !Program.Pack.Bmses.ContainsKey(Globals.Selected_Bmses[1])) return;
+
                 for (int i = 0; i < 2; i++)
                 {
                     var currentBms = Program.Pack.Bmses[Globals.Selected_Bmses[i]];
@@ -249,6 +249,8 @@ namespace LiftPackMonitor
             {
                 _Logger.Error(ex);
                 MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                Stop();
+                return;
             }
 
             Program.Pack.ReadData();
