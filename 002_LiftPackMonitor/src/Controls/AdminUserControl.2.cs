@@ -48,10 +48,13 @@ namespace LiftPackMonitor.Controls
 
                 // Row i of _BmsControls follows Selected_Bmses[i]. Columns 6-9 show cell voltages
                 // with two decimals and turn green while that cell's shunt flag is set. Columns
-                // 10-13 hold temperatures and column 14 the board temperature.
+                // 10-13 hold temperatures and column 14 the board temperature. A module that has
+                // not reported yet keeps its row as it is.
                 for (int i = 0; i < Globals.Selected_Bmses.Count; i++)
                 {
                     var id = Globals.Selected_Bmses[i];
+                    if (Program.Pack.Bmses.ContainsKey(id) == false)
+                        continue;
                     var bms = Program.Pack.Bmses[id];
 
                     // BMSM Shunt Values
@@ -157,7 +160,7 @@ namespace LiftPackMonitor.Controls
         {
             if (this.chbUpdateAllShuntValues.Checked)
             {
-                // Only fields 2 to 8 follow field 1; fields 9 to 12 are left as they are.
+                // Fields 2 to 12 follow field 1, so every module is sent the same value.
                 this.nudShuntValue2.Value = this.nudShuntValue1.Value;
                 this.nudShuntValue3.Value = this.nudShuntValue1.Value;
                 this.nudShuntValue4.Value = this.nudShuntValue1.Value;
@@ -165,6 +168,10 @@ namespace LiftPackMonitor.Controls
                 this.nudShuntValue6.Value = this.nudShuntValue1.Value;
                 this.nudShuntValue7.Value = this.nudShuntValue1.Value;
                 this.nudShuntValue8.Value = this.nudShuntValue1.Value;
+                this.nudShuntValue9.Value = this.nudShuntValue1.Value;
+                this.nudShuntValue10.Value = this.nudShuntValue1.Value;
+                this.nudShuntValue11.Value = this.nudShuntValue1.Value;
+                this.nudShuntValue12.Value = this.nudShuntValue1.Value;
             }
         }
 

@@ -335,7 +335,7 @@ namespace LiftPackMonitor.Controls
                     lblSoc.Text = Program.Pack.Bcm.StateOfCharge.ToString() + " %";
                     lblAmpHours.Text = Program.Pack.Bcm.AmpHours.ToString("F2") + " Ah";
                     lblDynamicShuntingState.Text = Program.Pack.Bcm.DynamicShuntingState.ToString();
-                    lblWattHours.Text = Program.Pack.Bcm.WattHours.ToString() + " W";
+                    lblWattHours.Text = Program.Pack.Bcm.WattHours.ToString() + " Wh";
 
                     // Charge Relay
                     chbChargeRelayManualMode.Checked = Program.Pack.Bcm.ChargerRelayManualModeEnabled;
