@@ -327,7 +327,8 @@ namespace LiftPackMonitor
 			// Zooming out fits the image to the full data range, and the user's zoom is not
 			// restored afterwards.
 			_Zgc.ZoomOutAll(_Zgc.GraphPane);
-			_Zgc.GetImage().Save(path);
+			using (Image image = _Zgc.GetImage())
+				image.Save(path);
 
 			// Restore the state of the Visible flags
 			foreach (CurveItem curveItem in _Zgc.GraphPane.CurveList)

@@ -180,16 +180,20 @@ namespace LiftPackMonitor.Controls
             // second save on the same day for the same pack reuses these paths.
             var prefix = $"{DateTime.Today.ToString("yyyy-MM-dd") + "_" + Program.Pack.Bcm.SerialNo}_";
 
-            zgcCell12TempHistogram.GetImage().Save(Path.Combine(Settings.LogFolder, 
+            using (var image = zgcCell12TempHistogram.GetImage())
+                image.Save(Path.Combine(Settings.LogFolder, 
                                                                  $"{prefix}cell12-Temperature-histogram.png"));
 
-            zgcCell34TempHistogram.GetImage().Save(Path.Combine(Settings.LogFolder,
+            using (var image = zgcCell34TempHistogram.GetImage())
+                image.Save(Path.Combine(Settings.LogFolder,
                                                                  $"{prefix}cell34-Temperature-histogram.png"));
 
-            zgcCell56TempHistogram.GetImage().Save(Path.Combine(Settings.LogFolder, 
+            using (var image = zgcCell56TempHistogram.GetImage())
+                image.Save(Path.Combine(Settings.LogFolder, 
                                                                  $"{prefix}cell56-Temperature-histogram.png"));
 
-            zgcCell78TempHistogram.GetImage().Save(Path.Combine(Settings.LogFolder,
+            using (var image = zgcCell78TempHistogram.GetImage())
+                image.Save(Path.Combine(Settings.LogFolder,
                                                                  $"{prefix}cell78-Temperature-histogram.png"));
         }
 

@@ -90,10 +90,9 @@ namespace LiftPackMonitor.Controls
             if (zgc == null)
                 return;
 
-            _PointPairLists[zgc.Tag].Add(new PointPair(item.Item2, item.Item3));
-            // The point is added on the calling thread. Only the axis rescale and redraw are
-            // queued to the control's thread.
-            BeginInvoke(new Action(() => { zgc.AxisChange(); zgc.Refresh(); }));
+            // The point, the axis rescale and the redraw are queued to the control's thread, where
+            // the chart reads the list.
+            BeginInvoke(new Action(() => { _PointPairLists[zgc.Tag].Add(new PointPair(item.Item2, item.Item3)); zgc.AxisChange(); zgc.Refresh(); }));
         }
 
         private void OnCellVoltageHistogram2ItemAdded(object sender, EventArgs e, uint bmsId)
@@ -104,8 +103,7 @@ namespace LiftPackMonitor.Controls
                 return;
 
             // X is Item2 scaled by 0.2, so Item2 = 18 plots at 3.6 V.
-            _PointPairLists[zgc.Tag].Add(new PointPair(item.Item2 * 0.2, item.Item3));
-            BeginInvoke(new Action(() => { zgc.AxisChange(); zgc.Refresh(); }));
+            BeginInvoke(new Action(() => { _PointPairLists[zgc.Tag].Add(new PointPair(item.Item2 * 0.2, item.Item3)); zgc.AxisChange(); zgc.Refresh(); }));
         }
 
         private void BuildBarGraph(ZedGraphControl zgc)
@@ -153,10 +151,11 @@ namespace LiftPackMonitor.Controls
 
             foreach (var zgc in Controls.OfType<ZedGraphControl>())
             {
-                zgc.GetImage().Save(
-                    Path.Combine(
-                        Settings.LogFolder, 
-                        String.Format("{0}Cell{1}VoltageHistogram.png", prefix, zgc.Tag)));
+                using (var image = zgc.GetImage())
+                    image.Save(
+                        Path.Combine(
+                            Settings.LogFolder, 
+                            String.Format("{0}Cell{1}VoltageHistogram.png", prefix, zgc.Tag)));
             }
         }
 
