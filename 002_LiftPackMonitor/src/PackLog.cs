@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Text;
+using System.Windows.Forms;
 using NLog;
 using NLog.Fluent;
 using ZaltaLia;
@@ -21,6 +22,7 @@ namespace LiftPackMonitor
         public PackLog()
         {
             _DataLoggerWorker.DoWork += new DoWorkEventHandler(OnDataLoggerDoWork);
+            _DataLoggerWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(OnDataLoggerRunWorkerCompleted);
         }
 
         /// <summary>
@@ -33,9 +35,19 @@ namespace LiftPackMonitor
         }
 
         /// <summary>
+        /// Shows the user why a save failed; a section's exception arrives here as Error.
+        /// </summary>
+        void OnDataLoggerRunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        /// <summary>
         /// Runs on a worker thread. An exception thrown here ends the save and reaches
-        /// RunWorkerCompleted as its Error, but no RunWorkerCompleted handler is attached in this
-        /// class.
+        /// RunWorkerCompleted as its Error.
         /// </summary>
         void OnDataLoggerDoWork(object sender, DoWorkEventArgs e)
         {

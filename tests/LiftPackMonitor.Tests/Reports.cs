@@ -120,7 +120,10 @@ namespace LiftPackMonitor.Tests
                 Pump(() => Charts.All(c => Points(form, c).Count == 0));
                 Assert.All(Charts, c => Assert.Equal(0, Points(form, c).Count));
 
+                // The charts' lists change only on the UI thread, which is not pumped here.
                 SendPack(bench);
+                Thread.Sleep(500);
+                Assert.All(Charts, c => Assert.Equal(0, Points(form, c).Count));
                 Pump(() => Charts.All(c => Points(form, c).Count == 1));
                 Pump(() => false, 300);
                 Assert.Equal(new[] { 20.0, 20, 20, 20, 100, 30, 50, 54, 3.4, 3.4 }, Charts.Select(c => Math.Round(Points(form, c)[0].X, 6)));
@@ -145,7 +148,9 @@ namespace LiftPackMonitor.Tests
                 var pane = Get<ZedGraphControl>(form, "_Zgc").GraphPane;
                 File.Delete(log);
                 SendPack(bench);
-                Pump(() => Program.Pack.Bcm.SerialNo == Serial && Program.Pack.Bmses.Count == 2 && Program.Pack.Bcm.AmpHours > 0);
+                bench.Send("1C2 02 82 05 78 00 00 02 0D");   // controller relay closed
+                Pump(() => Program.Pack.Bcm.SerialNo == Serial && Program.Pack.Bmses.Count == 2 && Program.Pack.Bcm.AmpHours > 0
+                    && Program.Pack.Bcm.ControllerRelayState == ZaltaLia.ContactorState.Closed);
 
                 try
                 {
@@ -155,6 +160,7 @@ namespace LiftPackMonitor.Tests
                     Assert.Contains(" SerialNo=87654321, ID400Cell1=3.30, ID400Cell2=3.31, ID400Cell3=0.00,", record);
                     Assert.Contains(", ID401Cell1=3.34, ID401Cell2=3.35,", record);
                     Assert.Contains(", Current=  12.5, AmpHours=432.1, BCMTemp=77, ID400CellTemp1=72, ID400CellTemp2=73,", record);
+                    Assert.Contains(", Contactor1=Open, Contactor2=Open, LatchContactor=Closed,", record);
                     Assert.EndsWith(", StateOfCharge=76", record.TrimEnd());
                     Assert.Equal(24, record.Count(c => c == '='));
 
@@ -262,6 +268,27 @@ namespace LiftPackMonitor.Tests
                 var report = entries[Serial + "_ControllerSettings.log"].Split(new[] { Environment.NewLine }, StringSplitOptions.None);
                 Assert.Equal("State of Charge: 60", Assert.Single(report, l => l.StartsWith("State of Charge")));
                 Assert.Contains("Ignore Current Level: 2.0", report);
+            });
+        }
+
+        [Fact]
+        public void SaveValuesTellsWhyNoReportWasWritten()
+        {
+            var zip = Settings.PackReportZipPath(new Dictionary<string, string> { { "SerialNumber", Serial } });
+            Run((bench, form) =>
+            {
+                File.Delete(zip);
+                bench.Send(0x400, 0x01, 0x4A, 0x01, 0x4B, 122, 123, 0, 0x01);   // the second board never reports
+                bench.Send(0x1C2, 0x05, 0x39, 0x7F, 0xB1, 0, 0, 0, 0xAD);
+                Pump(() => Program.Pack.Bcm.SerialNo == Serial && Program.Pack.Bmses.Count == 1);
+
+                using (var answers = new Answers())
+                {
+                    Click(form, "btnSaveValues");
+                    Pump(() => answers.Texts.Count > 0, 5000);
+                    Assert.Equal(new[] { "Controller Settings cannot be saved." }, answers.Texts);
+                }
+                Assert.False(File.Exists(zip));
             });
         }
 

@@ -242,7 +242,7 @@ namespace LiftPackMonitor.Controls
 
             logEvent.Properties["Contactor1"] = Program.Pack.Bcm.ChargerContactorState;
             logEvent.Properties["Contactor2"] = Program.Pack.Bcm.MainContactorState;
-            logEvent.Properties["LatchContactor"] = Program.Pack.Bcm.MainContactorState;
+            logEvent.Properties["LatchContactor"] = Program.Pack.Bcm.ControllerRelayState;
 
             logEvent.Properties["ChargeInVolts"] = Program.Pack.Bcm.ChargeInVolts.ToString("0.00");
             logEvent.Properties["DynamicShuntState"] = Program.Pack.Bcm.DynamicShuntingState;
