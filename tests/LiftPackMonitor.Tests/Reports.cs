@@ -74,8 +74,7 @@ namespace LiftPackMonitor.Tests
                 }
                 finally
                 {
-                    // A read tick still waiting on the form would restart the read timer after the
-                    // Disconnect, and that stray reader would take frames meant for later tests.
+                    // A read tick still waiting on the form finishes before the form goes.
                     Pump(() => false, 200);
                     Program.Pack.Disconnect();
                     form.Dispose();

@@ -137,7 +137,8 @@ namespace LiftPackMonitor.Controls
 
             foreach (var zgc in Controls.OfType<ZedGraphControl>())
             {
-                zgc.GetImage().Save(Path.Combine(Settings.LogFolder, $"{prefix}{zgc.Tag}-histogram.png"));
+                using (var image = zgc.GetImage())
+                    image.Save(Path.Combine(Settings.LogFolder, $"{prefix}{zgc.Tag}-histogram.png"));
             }
         }
 
