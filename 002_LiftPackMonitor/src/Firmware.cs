@@ -75,11 +75,6 @@ namespace LiftPackMonitor
 						Files[firmware].Flash = file;
 					else if (filename.Contains("eeprom"))
 						Files[firmware].Eeprom = file;
-
-					// The newest version is picked by ordinal string comparison, not by number, so
-					// "1.10" counts as older than "1.9".
-					if (LatestVersion == null || LatestVersion.CompareTo(firmware) < 0)
-						LatestVersion = firmware;
 				}
 				catch (Exception ex)
 				{
@@ -96,6 +91,14 @@ namespace LiftPackMonitor
 				message += "Missing either a Hex or Eeprom file for firmware " + file.Key + Environment.NewLine;
 				Files.Remove(file.Key);
 
+			}
+
+			// The newest version is picked among the versions kept, field by field as numbers, so
+			// "1.10" counts as newer than "1.9". A bootloader's suffix is left out of the comparison.
+			foreach (string firmware in Files.Keys)
+			{
+				if (LatestVersion == null || LatestVersion.Split(' ')[0].CompareFirmwareTo(firmware.Split(' ')[0]) < 0)
+					LatestVersion = firmware;
 			}
 
 			if (message != "")

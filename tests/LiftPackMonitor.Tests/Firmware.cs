@@ -232,6 +232,7 @@ namespace LiftPackMonitor.Tests
                 var frames = Collect(bench);
                 SendSettings(bench, frames);
                 ReportTests.Click(form, "btnSaveSettingsToFile");
+                ReportTests.Pump(() => ReportTests.Get<Button>(form, "btnSaveSettingsToFile").Enabled);
 
                 FirmwareSettings settings;
                 using (var file = File.OpenText(saved))
@@ -268,6 +269,167 @@ namespace LiftPackMonitor.Tests
                     "1C2 61 1A 00 08 00 00 00 FB",   // board 401 thermistor 1, 54 F: 8 (it came first)
                     "1C2 60 1C 00 09 00 00 00 FB" }, // board 401 thermistor 0, 62 F: 9
                     Copy(frames).Skip(before));
+            });
+        }
+
+        [Fact]
+        public void ScanTakesTheNewestPairedVersionByNumber()
+        {
+            var folder = Environment.CurrentDirectory;
+            var temp = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(Path.Combine(temp, "HexFiles"));
+            foreach (var name in new[] { "LiftPack_2000009_1_flash.hex", "LiftPack_2000009_1_eeprom.hex", "LiftPack_2000010_1_flash.hex",
+                "LiftPack_2000010_1_eeprom.hex", "LiftPack_2000011_1_flash.hex" })
+            {
+                File.WriteAllText(Path.Combine(temp, "HexFiles", name), ":00000001FF");
+            }
+            Assert.NotEmpty(Firmware.Files);
+            var latest = typeof(Firmware).GetProperty("LatestVersion");
+            try
+            {
+                Environment.CurrentDirectory = temp;
+                latest.SetValue(null, null);
+                using (new Answers())
+                {
+                    typeof(Firmware).TypeInitializer.Invoke(null, null);
+                }
+                // 2.0.11.1 has no eeprom file, and 2.0.10.1 is newer than 2.0.9.1.
+                Assert.Equal("2.0.10.1", Firmware.LatestVersion);
+
+                using (var control = new FirmwareUserControl())
+                {
+                    control.Init();
+                    Assert.Equal(new[] { "Select a Firmware", "2.0.10.1", "2.0.9.1" }, ReportTests.Get<ComboBox>(control, "cbxFirmwares").Items.Cast<string>());
+                }
+            }
+            finally
+            {
+                Environment.CurrentDirectory = folder;
+                latest.SetValue(null, null);
+                typeof(Firmware).TypeInitializer.Invoke(null, null);
+                Directory.Delete(temp, true);
+            }
+        }
+
+        [Fact]
+        public void RestoreSettingsSendsOnlyTheCheckedGroupsAndLeavesTheUpdateItsFirmware()
+        {
+            ReportTests.Run((bench, form) =>
+            {
+                var saved = Path.GetFullPath(Path.Combine(Settings.LogFolder, SettingsFile));
+                File.Delete(saved);
+                var frames = Collect(bench);
+                SendSettings(bench, frames);
+                ReportTests.Click(form, "btnSaveSettingsToFile");
+                ReportTests.Pump(() => ReportTests.Get<Button>(form, "btnSaveSettingsToFile").Enabled);
+                Assert.True(File.Exists(saved));
+
+                ReportTests.Get<ComboBox>(form, "cbxFirmwares").SelectedItem = "2.0.3.12";
+                using (var answers = new Answers(DialogResult.No))
+                {
+                    ReportTests.Click(form, "btnUpdateFirmware");
+                    ReportTests.Pump(() => answers.Texts.Count == 1);
+                }
+
+                var firmware = ReportTests.Get<FirmwareUserControl>(form, "ucFirmware");
+                ReportTests.Get<NumericUpDown>(firmware, "nudRestroeMessageInterval").Value = 50;
+                ReportTests.Get<CheckBox>(firmware, "chbRestoreCapacity").Checked = true;
+                // Picks the saved file in the open dialog as a user would, then confirms it.
+                var dialog = typeof(FirmwareUserControl).GetField("ofdFirmware", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(firmware);
+                Func<Type, string, object> field = (type, name) => type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
+                var before = Copy(frames).Length;
+                using (new Answers(DialogResult.OK))
+                using (var pick = new System.Windows.Forms.Timer { Interval = 20 })
+                {
+                    pick.Tick += (s, e) =>
+                    {
+                        if (!((Form)field(typeof(CommonDialog), "form")).Visible) return;
+                        pick.Stop();
+                        ((ComboBox)field(typeof(FileDialog), "fileNameComboBox")).Text = saved;
+                        ((Button)field(typeof(FileDialog), "openSaveButton")).PerformClick();
+                    };
+                    pick.Start();
+                    ReportTests.Click(firmware, "btnRestoreSettings");
+                    ReportTests.Pump(() => ReportTests.Get<Button>(firmware, "btnRestoreSettings").Enabled);
+                }
+                ReportTests.Pump(() => false, 300);
+                Assert.Equal(new[] { "1C2 22 58 02 00 00 00 00 FB" }, Copy(frames).Skip(before));   // capacity 600 only
+
+                // The update's own restore step checks the histograms against the chosen firmware.
+                using (var answers = new Answers(DialogResult.Yes))
+                {
+                    ReportTests.Click(form, "btnUpdateFirmware");
+                    ReportTests.Pump(() => Copy(frames).Any(f => f.StartsWith("000 FF")));
+                    Assert.Equal("2.0.3.12", Firmware.SelectedVersion);
+                    ReportTests.Click(form, "btnCancelUpdateFirmware");
+                    ReportTests.Pump(() => answers.Texts.Count == 2 && ReportTests.Get<Button>(form, "btnUpdateFirmware").Enabled);
+                }
+            });
+        }
+
+        [Fact]
+        public void CancelledUpdateStartsAgainFromOpeningTheNode()
+        {
+            ReportTests.Run((bench, form) =>
+            {
+                var frames = Collect(bench);
+                SendSettings(bench, frames);
+                ReportTests.Get<ComboBox>(form, "cbxFirmwares").SelectedItem = "2.0.3.12";
+                using (var answers = new Answers(DialogResult.Yes))
+                {
+                    ReportTests.Click(form, "btnUpdateFirmware");
+                    ReportTests.Pump(() => Copy(frames).Any(f => f.StartsWith("000 FF")));
+                    ReportTests.Click(form, "btnCancelUpdateFirmware");
+                    // The node answers the open request that was still waiting when Cancel came.
+                    bench.Send("000 07 01");
+                    ReportTests.Pump(() => answers.Texts.Count == 2 && ReportTests.Get<Button>(form, "btnUpdateFirmware").Enabled);
+                }
+                ReportTests.Pump(() => Program.Pack.Isp.IspCommandSets[IspCommand.OpenCanNode].Succeeded);
+
+                // The pack's frames reach the program again.
+                bench.Send("1C2 05 39 7F B1 00 00 00 AD");
+                Assert.True(Program.Pack.CanBus.MessageTracker.MessageFlowing(0x1C2, TimeSpan.FromSeconds(1)));
+
+                var start = Copy(frames).Length;
+                using (var answers = new Answers(DialogResult.Yes))
+                {
+                    ReportTests.Click(form, "btnUpdateFirmware");
+                    ReportTests.Pump(() => Copy(frames).Skip(start).SkipWhile(f => !f.StartsWith("1C2 A3")).Count() > 1);
+                    ReportTests.Click(form, "btnCancelUpdateFirmware");
+                    ReportTests.Pump(() => answers.Texts.Count == 2 && ReportTests.Get<Button>(form, "btnUpdateFirmware").Enabled);
+                }
+                Assert.Equal("000 FF 00 00 00 00 00 00 00", Copy(frames).Skip(start).SkipWhile(f => !f.StartsWith("1C2 A3")).ElementAt(1));
+            });
+        }
+
+        [Fact]
+        public void SaveSettingsLeavesTheWindowFreeWhileAReportIsMissing()
+        {
+            ReportTests.Run((bench, form) =>
+            {
+                var saved = Path.Combine(Settings.LogFolder, SettingsFile);
+                File.Delete(saved);
+                var frames = Collect(bench);
+                ReportTests.Pump(() => Copy(frames).Contains("401 9A 00 00 00 00 00 00 FB"));
+                ReportTests.SendPack(bench);
+                bench.Send("1C2 02 00 03 0B 00 00 00 7D");   // firmware 2.0.3.11
+                ReportTests.Pump(() => Program.Pack.Bcm.FirmwareVersion != 0);
+                // The temperature compensation and two cell temperature reports come 3 s later.
+                new Thread(() =>
+                {
+                    Thread.Sleep(3000);
+                    foreach (var frame in new[] { "1C2 00 02 00 F6 FF 00 00 3A", "1C2 00 1B 00 07 00 00 00 3F", "1C2 00 1C 00 09 00 00 00 40" })
+                    {
+                        bench.Send(frame);
+                    }
+                }) { IsBackground = true }.Start();
+
+                var watch = System.Diagnostics.Stopwatch.StartNew();
+                ReportTests.Click(form, "btnSaveSettingsToFile");
+                Assert.InRange(watch.ElapsedMilliseconds, 0, 1000);
+                Assert.False(File.Exists(saved));
+                ReportTests.Pump(() => ReportTests.Get<Button>(form, "btnSaveSettingsToFile").Enabled);
+                Assert.True(File.Exists(saved));
             });
         }
     }

@@ -97,10 +97,10 @@ namespace LiftPackMonitor.Controls
         {
             Helpers.SetDoubleBuffered(dgvFirmwareUpdate);
 
-            // The placeholder at index 0 means no choice has been made. Versions follow in
-            // descending string order.
+            // The placeholder at index 0 means no choice has been made. Versions follow newest
+            // first, compared field by field as numbers; a bootloader comes before the same version.
             cbxFirmwares.Items.Insert(0, "Select a Firmware");
-            cbxFirmwares.Items.AddRange(Firmware.Files.Keys.OrderByDescending(k => k).ToArray());
+            cbxFirmwares.Items.AddRange(Firmware.Files.Keys.OrderByDescending(k => k.Split(' ')[0], Comparer<string>.Create((a, b) => a.CompareFirmwareTo(b))).ThenByDescending(k => k).ToArray());
             // Takes the designer value (20) because ValueChanged may not have fired yet.
             _IspCommandMaxAttempts = (int)nudUpdateFirmwareRetries.Value;
         }
@@ -158,7 +158,7 @@ namespace LiftPackMonitor.Controls
         private void btnUpdateFirmware_Click(object sender, EventArgs e)
         {
             // Set before any check below. With it set, RestoreSettings sends every setting group
-            // regardless of the checkboxes.
+            // regardless of the checkboxes; Restore Settings clears it again.
             _RestoreAllSettings = true;
 
             // Queues the checks to run on the UI thread after this handler returns.
@@ -232,6 +232,9 @@ namespace LiftPackMonitor.Controls
                 // the whole update.
                 Helpers.DisableControls(new Control[] { gbFirmware, gbRestoreSettings }, new Control[] { gbFirmware.Controls["btnCancelUpdateFirmware"] });
 
+                // A manual restore since the dropdown choice set this to the pack's version; the
+                // restore step checks the histograms against the firmware being installed.
+                Firmware.SelectedVersion = (string)cbxFirmwares.SelectedItem;
                 _FirmwareUpdateTimerState = FirmwareUpdateTimerState.Init;
                 // Ticks every 500 ms, and each tick makes at most one state change.
                 FirmwareUpdateTimer.Start();
@@ -245,8 +248,8 @@ namespace LiftPackMonitor.Controls
                 switch (_FirmwareUpdateTimerState)
                 {
                     case FirmwareUpdateTimerState.Init:
-                        // Set before any ISP traffic and cleared only at IspStartApplication. The
-                        // error paths restart the program instead.
+                        // Set before any ISP traffic and cleared at IspStartApplication or by
+                        // Cancel. The error paths restart the program instead.
                         Program.Pack.CanBus.isFlashing = true;
 
                         // Init and the three states after it have no row of their own, so they
@@ -1042,10 +1045,10 @@ namespace LiftPackMonitor.Controls
 
             if (_RestoreAllSettings || chbRestoreHistograms.Checked == true)
             {
-                // Histograms are sent only when Firmware.SelectedVersion compares above "1.21.46"
-                // as a string. During an update this is the dropdown choice; for a manual restore
-                // it is the pack's running version.
-                if (Firmware.SelectedVersion.CompareTo("1.21.46") > 0)
+                // Histograms are sent only when Firmware.SelectedVersion is above 1.21.46, field by
+                // field. During an update this is the dropdown choice; for a manual restore it is
+                // the pack's running version.
+                if (Firmware.SelectedVersion.Split(' ')[0].CompareFirmwareTo("1.21.46") > 0)
                 {
                     foreach (var h in settings.Bcm.CurrentHistogram)
                     {
@@ -1098,6 +1101,12 @@ namespace LiftPackMonitor.Controls
                 if (FirmwareUpdateTimer.Enabled)
                 {
                     FirmwareUpdateTimer.Stop();
+                    // The next update starts every step anew, and the bus carries all frames again.
+                    _IspTask = null;
+                    _RestoreSettingsTask = null;
+                    Stopwatcher.Instance.Reset(FirmwareUpdateTimerState.ReadDataPostFirmwareUpdate);
+                    Program.Pack.CanBus.isFlashing = false;
+                    Program.Pack.CanBus.ResetFilter();
                     UpdateFirmwareUpdateViewModel(_CurrentCombinedState, Progress.Cancelled);
                     MessageBox.Show("Operation was Canceled.", Settings.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
@@ -1132,7 +1141,7 @@ namespace LiftPackMonitor.Controls
             };
         }
 
-        private void btnRestoreSettingsToPack_Click(object sender, EventArgs e)
+        private async void btnRestoreSettingsToPack_Click(object sender, EventArgs e)
         {
             if (Program.Pack.CanBus == null || !Program.Pack.CanBus.IsConnected)
             {
@@ -1171,8 +1180,9 @@ namespace LiftPackMonitor.Controls
             try
             {
                 // Sets the histogram version check to the pack's running firmware, since no
-                // dropdown choice applies here.
+                // dropdown choice applies here, and sends only the checked setting groups.
                 Firmware.SelectedVersion = Program.Pack.Bcm.FirmwareVersion.ToFirmwareString();
+                _RestoreAllSettings = false;
 
                 FirmwareSettings settings;
 
@@ -1199,7 +1209,8 @@ namespace LiftPackMonitor.Controls
                 {
                     // ++i % 4 cycles the dot count 1, 2, 3, 0.
                     btnRestoreSettings.Text = text + string.Concat(Enumerable.Repeat(".", ++i % 4));
-                    new Task(() => { }).Wait(waitTime);
+                    // Awaited, so the window keeps repainting and answering while the writes run.
+                    await Task.Delay(waitTime);
                 }
             }
             catch (Exception ex)
@@ -1212,7 +1223,7 @@ namespace LiftPackMonitor.Controls
             Helpers.EnableControls(controls);
         }
 
-        private void btnSaveSettingsToFile_Click(object sender, EventArgs e)
+        private async void btnSaveSettingsToFile_Click(object sender, EventArgs e)
         {
             if (Program.Pack.CanBus == null || !Program.Pack.CanBus.IsConnected)
             {
@@ -1238,7 +1249,8 @@ namespace LiftPackMonitor.Controls
                 while (!task.IsCompleted)
                 {
                     btnSaveSettingsToFile.Text = text + string.Concat(Enumerable.Repeat(".", ++i % 4));
-                    new Task(() => { }).Wait(waitTime);
+                    // Awaited, so the window keeps answering while SaveSettings waits for the pack.
+                    await Task.Delay(waitTime);
                 }
             }
             catch (Exception ex)
