@@ -5,7 +5,6 @@ using System.Text;
 using System.Timers;
 using InnoMakerUsb2CanLib;
 using Peak.Can.Basic;
-using Convert = System.Convert;
 using Timer = System.Timers.Timer;
 using UsbCan = InnoMakerUsb2CanLib.UsbCan;
 

@@ -230,8 +230,8 @@ namespace LiftPackMonitor.Tests
             });
         }
 
-        [Fact]
-        public void ChargerControlAnswersTheDeltaQHandshake()
+        /// <summary>A Charger Control on the 0x1C2 pack, which is Program.Pack meanwhile.</summary>
+        static void WithCharger(Action<Bench, LiftPack, ChargerControl> body)
         {
             WithPack(0x1C2, (bench, pack) =>
             {
@@ -242,22 +242,7 @@ namespace LiftPackMonitor.Tests
                     // Disposed while Program.Pack is this pack, since its Dispose disconnects Program.Pack.
                     using (var charger = new ChargerControl())
                     {
-                        pack.MessageReceived += charger.OnMessageReceived;
-                        Play(bench, pack, 0x8F, "1C2 07 00 00 00 00 02 58 8F");   // charger type DeltaQ
-                        bench.Send(0x70A, 0x7F);                                    // heartbeat
-                        bench.Send(0x08A, 0, 0, 0, 0, 0, 0, 0, 0);                  // NMT
-                        bench.Send(0x48A, 1);                                       // ready
-                        bench.Send(0x48A, 1);
-                        Expect(bench, "000 01 0A 00 00 00 00 00 00");               // start node
-                        Expect(bench, "60A 2F 00 60 00 01 00 00 00");               // relay
-                        Expect(bench, "60A 23 71 22 00 34 73 00 00");               // voltage
-                        Expect(bench, "701 05 00 00 00 00 00 00 00");               // heartbeat answer, each second
-                        Assert.True(pack.Bcm.ChargerReady && pack.Bcm.ChargerRelay);
-                        // One answer each second, though two frames came between the heartbeat and ready.
-                        var answers = 0;
-                        for (var watch = Stopwatch.StartNew(); watch.ElapsedMilliseconds < 3000; answers++)
-                            Expect(bench, "701 05 00 00 00 00 00 00 00");
-                        Assert.InRange(answers, 2, 4);
+                        body(bench, pack, charger);
                     }
                 }
                 finally
@@ -268,34 +253,46 @@ namespace LiftPackMonitor.Tests
         }
 
         [Fact]
+        public void ChargerControlAnswersTheDeltaQHandshake()
+        {
+            WithCharger((bench, pack, charger) =>
+            {
+                pack.MessageReceived += charger.OnMessageReceived;
+                Play(bench, pack, 0x8F, "1C2 07 00 00 00 00 02 58 8F");   // charger type DeltaQ
+                bench.Send(0x70A, 0x7F);                                    // heartbeat
+                bench.Send(0x08A, 0, 0, 0, 0, 0, 0, 0, 0);                  // NMT
+                bench.Send(0x48A, 1);                                       // ready
+                bench.Send(0x48A, 1);
+                Expect(bench, "000 01 0A 00 00 00 00 00 00");               // start node
+                Expect(bench, "60A 2F 00 60 00 01 00 00 00");               // relay
+                Expect(bench, "60A 23 71 22 00 34 73 00 00");               // voltage
+                Expect(bench, "701 05 00 00 00 00 00 00 00");               // heartbeat answer, each second
+                Assert.True(pack.Bcm.ChargerReady && pack.Bcm.ChargerRelay);
+                // One answer each second, though two frames came between the heartbeat and ready.
+                var answers = 0;
+                for (var watch = Stopwatch.StartNew(); watch.ElapsedMilliseconds < 3000; answers++)
+                    Expect(bench, "701 05 00 00 00 00 00 00 00");
+                Assert.InRange(answers, 2, 4);
+            });
+        }
+
+        [Fact]
         public void ChargerRampSendsZeroCurrentWhenStoppedOrOver()
         {
-            WithPack(0x1C2, (bench, pack) =>
+            WithCharger((bench, pack, charger) =>
             {
-                var before = Program.Pack;
-                Program.Pack = pack;
-                try
-                {
-                    using (var charger = new ChargerControl())
-                    {
-                        var button = ReportTests.Get<Button>(charger, "btnCurrentSet");
-                        ReportTests.Get<NumericUpDown>(charger, "nudCurrent").Value = 12.5m;
-                        ReportTests.Get<NumericUpDown>(charger, "nudSecond").Value = 1;
-                        ReportTests.Get<Button>(charger, "btnConnectCanBus").PerformClick();
-                        button.PerformClick();                                      // Start
-                        Expect(bench, "60A 2B 70 60 00 C8 00 00 00");               // 12.5 A
-                        ReportTests.Pump(() => button.Text == "Start", 5000);
-                        Expect(bench, "60A 2B 70 60 00 00 00 00 00");               // the set second is over: 0 A
-                        button.PerformClick();                                      // Start
-                        Expect(bench, "60A 2B 70 60 00 C8 00 00 00");
-                        button.PerformClick();                                      // Stop
-                        Expect(bench, "60A 2B 70 60 00 00 00 00 00");
-                    }
-                }
-                finally
-                {
-                    Program.Pack = before;
-                }
+                var button = ReportTests.Get<Button>(charger, "btnCurrentSet");
+                ReportTests.Get<NumericUpDown>(charger, "nudCurrent").Value = 12.5m;
+                ReportTests.Get<NumericUpDown>(charger, "nudSecond").Value = 1;
+                ReportTests.Get<Button>(charger, "btnConnectCanBus").PerformClick();
+                button.PerformClick();                                      // Start
+                Expect(bench, "60A 2B 70 60 00 C8 00 00 00");               // 12.5 A
+                ReportTests.Pump(() => button.Text == "Start", 5000);
+                Expect(bench, "60A 2B 70 60 00 00 00 00 00");               // the set second is over: 0 A
+                button.PerformClick();                                      // Start
+                Expect(bench, "60A 2B 70 60 00 C8 00 00 00");
+                button.PerformClick();                                      // Stop
+                Expect(bench, "60A 2B 70 60 00 00 00 00 00");
             });
         }
     }
