@@ -228,11 +228,19 @@ namespace LiftPackMonitor.Tests
             ReportTests.Run((bench, form) =>
             {
                 var saved = Path.Combine(Settings.LogFolder, SettingsFile);
-                File.Delete(saved);
+                // An earlier capture is kept as a backup named by the save's 24-hour time.
+                File.WriteAllText(saved, "{}");
+                foreach (var old in Directory.GetFiles(Settings.LogFolder, "*.bak"))
+                {
+                    File.Delete(old);
+                }
                 var frames = Collect(bench);
                 SendSettings(bench, frames);
+                var hour = DateTime.Now.ToString("yyyyMMddTHH");
                 ReportTests.Click(form, "btnSaveSettingsToFile");
                 ReportTests.Pump(() => ReportTests.Get<Button>(form, "btnSaveSettingsToFile").Enabled);
+                var backup = Path.GetFileName(Assert.Single(Directory.GetFiles(Settings.LogFolder, "*.bak")));
+                Assert.Contains(backup.Split('_').Last().Substring(0, 11), new[] { hour, DateTime.Now.ToString("yyyyMMddTHH") });
 
                 FirmwareSettings settings;
                 using (var file = File.OpenText(saved))

@@ -872,7 +872,7 @@ namespace LiftPackMonitor.Controls
                    // An existing file is renamed to <path without ".json">_<timestamp>.bak so an
                    // earlier capture survives. Replace removes every ".json" in the path, not only
                    // the extension.
-                   File.Move(firmwareSettingsFilePath, string.Format("{0}_{1:yyyyMMddThhmmss}.bak", firmwareSettingsFilePath.Replace(".json", ""), DateTime.Now));
+                   File.Move(firmwareSettingsFilePath, string.Format("{0}_{1:yyyyMMddTHHmmss}.bak", firmwareSettingsFilePath.Replace(".json", ""), DateTime.Now));
                }
 
                using (var file = File.CreateText(firmwareSettingsFilePath))
