@@ -13,7 +13,7 @@ namespace ZaltaLia
         public ElreRex ConvertPCANMessages(TPCANMsg message)
         {
             // Timestamp is the host clock at conversion time, not the adapter's own receive time.
-            ElreRex fluxmessage = new ElreRex()
+            return new ElreRex()
             {
                 ID = message.ID,
                 DLC = message.LEN,
@@ -21,7 +21,6 @@ namespace ZaltaLia
                 Data = message.DATA,
                 timestamp = DateTime.Now
             };
-            return fluxmessage;
         }
 
         /// <summary>
@@ -29,14 +28,13 @@ namespace ZaltaLia
         /// </summary>
         public ElreRex ConvertInnoMessages(innomaker_host_frame message)
         {
-            ElreRex fluxmessage = new ElreRex()
+            return new ElreRex()
             {
                 ID = message.can_id,
                 DLC = message.can_dlc,
                 Data = message.data,
                 timestamp = DateTime.Now
             };
-            return fluxmessage;
         }
     }
 }

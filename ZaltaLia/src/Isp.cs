@@ -261,10 +261,10 @@ namespace ZaltaLia
                 {
                     if (IspCommandSets[Command].TxMessages.Count == IspCommandSets[Command].RxMessages.Count)
                     {
-                        TxMessage = IspCommandSets[Command].RxMessages[0];
+                        ElreRex RxMessage = IspCommandSets[Command].RxMessages[0];
                         // Init succeeds only on an empty reply; any payload counts as refusal and
                         // returns false without throwing.
-                        IspCommandSets[Command].Succeeded = TxMessage.DLC == 0x00;
+                        IspCommandSets[Command].Succeeded = RxMessage.DLC == 0x00;
                         initialized = true;
                         break;
                     }
@@ -441,8 +441,8 @@ namespace ZaltaLia
                 {
                     if (IspCommandSets[Command].TxMessages.Count == IspCommandSets[Command].RxMessages.Count)
                     {
-                        TxMessage = IspCommandSets[Command].RxMessages[0];
-                        IspCommandSets[Command].Succeeded = TxMessage.DLC == 0x00;
+                        ElreRex RxMessage = IspCommandSets[Command].RxMessages[0];
+                        IspCommandSets[Command].Succeeded = RxMessage.DLC == 0x00;
                         initialized = true;
                         break;
                     }

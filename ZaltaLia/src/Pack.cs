@@ -783,12 +783,12 @@ namespace ZaltaLia
                             Bcm.CommandCompleted(message.Data[7]);
                             break;
                         case 0x77:
-                            Bcm.TemperatureControlState = (State)(message.Data[0] == 1 ? 1 : 0);
-                            Bcm.TemperatureControlStateDischarge = (State)(message.Data[1] == 1 ? 1 : 0);
-                            Bcm.TemperatureControlStateCharge = (State)(message.Data[2] == 1 ? 1 : 0);
+                            Bcm.TemperatureControlState = message.Data[0] == 1 ? State.Enabled : State.Disabled;
+                            Bcm.TemperatureControlStateDischarge = message.Data[1] == 1 ? State.Enabled : State.Disabled;
+                            Bcm.TemperatureControlStateCharge = message.Data[2] == 1 ? State.Enabled : State.Disabled;
 
-                            Bcm.TemperatureControlStateChargeHigh = (State)(message.Data[3] == 1 ? 1 : 0);
-                            Bcm.TemperatureControlStateChargeLow = (State)(message.Data[4] == 1 ? 1 : 0);
+                            Bcm.TemperatureControlStateChargeHigh = message.Data[3] == 1 ? State.Enabled : State.Disabled;
+                            Bcm.TemperatureControlStateChargeLow = message.Data[4] == 1 ? State.Enabled : State.Disabled;
 
                             // Data[5] holds thermistors 8–15 and Data[6] holds 0–7, one bit each
                             // with the LSB first. SetThermistorState packs them in the same way.
@@ -812,7 +812,7 @@ namespace ZaltaLia
                             break;
 
                         case 0x7D:
-                            Bcm.FirmwareVersion = (Convert.ToUInt32((UInt32)message.Data[0] << 24) + Convert.ToUInt32((UInt32)message.Data[1] << 16) + Convert.ToUInt32((UInt32)message.Data[2] << 8) + Convert.ToUInt32((UInt32)message.Data[3]));
+                            Bcm.FirmwareVersion = (((UInt32)message.Data[0] << 24) + ((UInt32)message.Data[1] << 16) + ((UInt32)message.Data[2] << 8) + (UInt32)message.Data[3]);
                             // Little-endian here, unlike most fields in this frame, and in tenths.
                             Bcm.BeepsPerSecond = ((message.Data[4] + (message.Data[5] << 8)) / 10);
                             Bcm.AcDetectionEnabled = System.Convert.ToBoolean(message.Data[6]);
@@ -890,7 +890,7 @@ namespace ZaltaLia
                             Bcm.LatchZeroSocMinCellVoltage = message.Data[1];
                             // Little-endian, unlike the big-endian fields in frames 0x90–0x94.
                             Bcm.SlaveNo = message.Data[2] + message.Data[3] * 256;
-                            Bcm.SensorPolarity = (Polarity)(message.Data[4] == 1 ? 1 : 0);
+                            Bcm.SensorPolarity = message.Data[4] == 1 ? Polarity.Normal : Polarity.Reversed;
                             Bcm.ControllerRelay2OffLevelSoc = message.Data[5];
                             Bcm.ControllerRelay = message.Data[6];
                             Bcm.CommandCompleted(message.Data[7]);
@@ -1022,7 +1022,7 @@ namespace ZaltaLia
                     Bcm.ServiceRequired = ((message.Data[2] >> 2) & 0x01) == 0x01;
                     Bcm.ChargingRequired = ((message.Data[2] >> 0) & 0x01) == 0x01;
 
-                    Bcm.MainContactorState = (ContactorState)((message.Data[7] == 0x01) ? 1 : 0);
+                    Bcm.MainContactorState = message.Data[7] == 0x01 ? ContactorState.Closed : ContactorState.Open;
                     break;
 
                 case 0x204:
@@ -1125,10 +1125,10 @@ namespace ZaltaLia
                             currBms.CellTemperature12 = currBms.CellTemperature1 = message.Data[4] - 50;
                             currBms.CellTemperature34 = currBms.CellTemperature2 = message.Data[5] - 50;
                             // Shunt flags run in reverse: bit 0 is cell 3 and bit 3 is cell 0.
-                            currBms.ShuntFlags[3] = (((sbyte)message.Data[6] & 0x01) == 0x01);
-                            currBms.ShuntFlags[2] = (((sbyte)message.Data[6] & 0x02) >> 0x01) == 0x01;
-                            currBms.ShuntFlags[1] = (((sbyte)message.Data[6] & 0x04) >> 0x02) == 0x01;
-                            currBms.ShuntFlags[0] = (((sbyte)message.Data[6] & 0x08) >> 0x03) == 0x01;
+                            currBms.ShuntFlags[3] = ((message.Data[6] & 0x01) == 0x01);
+                            currBms.ShuntFlags[2] = ((message.Data[6] & 0x02) >> 0x01) == 0x01;
+                            currBms.ShuntFlags[1] = ((message.Data[6] & 0x04) >> 0x02) == 0x01;
+                            currBms.ShuntFlags[0] = ((message.Data[6] & 0x08) >> 0x03) == 0x01;
                             break;
 
                         case 0x02:
@@ -1188,7 +1188,7 @@ namespace ZaltaLia
                             break;
 
                         case 0x7D:
-                            currBms.FirmwareVersion = (Convert.ToUInt32((UInt32)message.Data[0] << 24) + Convert.ToUInt32((UInt32)message.Data[1] << 16) + Convert.ToUInt32((UInt32)message.Data[2] << 8) + Convert.ToUInt32((UInt32)message.Data[3]));
+                            currBms.FirmwareVersion = (((UInt32)message.Data[0] << 24) + ((UInt32)message.Data[1] << 16) + ((UInt32)message.Data[2] << 8) + (UInt32)message.Data[3]);
                             currBms.CommandCompleted(message.Data[7]);
                             break;
 
@@ -1198,8 +1198,8 @@ namespace ZaltaLia
                             break;
 
                         case 0x87:
-                            currBms.DisplayTemperature = (message.Data[0] > 0 ? 1 : 0) != 0;
-                            currBms.IsFlipped = (message.Data[1] > 0 ? 1 : 0) != 0;
+                            currBms.DisplayTemperature = message.Data[0] > 0;
+                            currBms.IsFlipped = message.Data[1] > 0;
                             currBms.HeartBeatOffTime = message.Data[2];
                             currBms.DutyCyclePercent = message.Data[3];
                             currBms.CellsCount = message.Data[4];
@@ -1212,7 +1212,7 @@ namespace ZaltaLia
                             switch (message.Data[6])
                             {
                                 case 0:
-                                    currBms.Guid = Convert.ToUInt32((UInt32)message.Data[0] << 24) + Convert.ToUInt32((UInt32)message.Data[1] << 16) + Convert.ToUInt32((UInt32)message.Data[2] << 8) + Convert.ToUInt32((UInt32)message.Data[3]);
+                                    currBms.Guid = ((UInt32)message.Data[0] << 24) + ((UInt32)message.Data[1] << 16) + ((UInt32)message.Data[2] << 8) + (UInt32)message.Data[3];
                                     break;
                             }
                             currBms.CommandCompleted(message.Data[7]);
@@ -1655,7 +1655,7 @@ namespace ZaltaLia
             // On newer firmware the target ID gets 0x400 added. The new ID is sent little-endian.
             if (Extensions.ToFirmwareString(Bcm.FirmwareVersion).CompareFirmwareTo("2.0.3.11") > 0)
             {
-                id += 0x400;
+                id += TxIdOffset;
             }
             ElreRex msg = CanBus.CreateMessage(id, new byte[] { 0x1F, (byte)(newid & 0x00ff), (byte)(newid >> 8), 0x00, 0x00, 0x00, 0x00, 0xfb });
             CanBus.WriteMessage(ref msg);

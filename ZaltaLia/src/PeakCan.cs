@@ -209,14 +209,14 @@ namespace ZaltaLia
             byte[] msg = new byte[msgsize];
 
             //Read in any old messages
-            result = usbIO.getInnoMakerDeviceBuf(InnoDongle, msg, (int)msgsize);
+            result = usbIO.getInnoMakerDeviceBuf(InnoDongle, msg, msgsize);
             // Keep reading 20-byte chunks until the dongle reports nothing left, so frames queued
             // before this connection are never reported.
             if (result)
             {
                 do
                 {
-                    result = usbIO.getInnoMakerDeviceBuf(InnoDongle, msg, (int)msgsize);
+                    result = usbIO.getInnoMakerDeviceBuf(InnoDongle, msg, msgsize);
                 } while (result);
             }
             //Set up channel
@@ -320,35 +320,35 @@ namespace ZaltaLia
             UsbCan.innomaker_host_frame recframe = new UsbCan.innomaker_host_frame();
 
             // Clear the buffer to preclude old data
-            int _byte = Marshal.SizeOf(recframe);
-            byte[] b = new byte[_byte];
+            int frameSize = Marshal.SizeOf(recframe);
+            byte[] b = new byte[frameSize];
             recframe.can_dlc = 0;
             recframe.can_id = 0x00000000;
-            for (int index = 0; index < _byte; index++)
+            for (int index = 0; index < frameSize; index++)
             {
                 b[index] = 0;
             }
-            bool retValue = usbIO.getInnoMakerDeviceBuf(InnoDongle, b, (int)_byte);
+            bool retValue = usbIO.getInnoMakerDeviceBuf(InnoDongle, b, frameSize);
 
             // Read all pending messages in Dongle queue
             if (retValue)
             {
                 do {
-                    byte[] ee = new byte[4];
-                    ee[0] = b[0];
-                    ee[1] = b[1];
-                    ee[2] = b[2];
-                    ee[3] = b[3];
+                    byte[] echoIdBytes = new byte[4];
+                    echoIdBytes[0] = b[0];
+                    echoIdBytes[1] = b[1];
+                    echoIdBytes[2] = b[2];
+                    echoIdBytes[3] = b[3];
                     // BitConverter uses the machine's byte order, which is little-endian on x86
                     // and x64.
-                    recframe.echo_id = System.BitConverter.ToUInt32(ee, 0);
+                    recframe.echo_id = System.BitConverter.ToUInt32(echoIdBytes, 0);
 
-                    byte[] i = new byte[4];
-                    i[0] = b[4];
-                    i[1] = b[5];
-                    i[2] = b[6];
-                    i[3] = b[7];
-                    recframe.can_id = System.BitConverter.ToUInt32(i, 0);
+                    byte[] canIdBytes = new byte[4];
+                    canIdBytes[0] = b[4];
+                    canIdBytes[1] = b[5];
+                    canIdBytes[2] = b[6];
+                    canIdBytes[3] = b[7];
+                    recframe.can_id = System.BitConverter.ToUInt32(canIdBytes, 0);
 
                     recframe.can_dlc = b[8];
 
@@ -399,11 +399,11 @@ namespace ZaltaLia
                     recframe.can_dlc = 0;
                     recframe.can_id = 0x00000000;
                     // Zeroed again before the next read, for the same reason as above.
-                    for (int index = 0; index < _byte; index++)
+                    for (int index = 0; index < frameSize; index++)
                     {
                         b[index] = 0;
                     }
-                    retValue = usbIO.getInnoMakerDeviceBuf(InnoDongle, b, (int)_byte);
+                    retValue = usbIO.getInnoMakerDeviceBuf(InnoDongle, b, frameSize);
 
                 } while (retValue);
             }
