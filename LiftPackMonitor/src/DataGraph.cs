@@ -356,11 +356,9 @@ namespace LiftPackMonitor
 			_DataGraphTimer.Stop();
 			foreach (PointPairList pointPairList in _PointPairLists.Values)
 			{
-				// The cast only works because PointPairList derives from List<PointPair>;
-				// TrimExcess then gives back the memory left over from a long run.
-				List<PointPair> pointPairs = (List<PointPair>)pointPairList;
-				pointPairs.Clear();
-				pointPairs.TrimExcess();
+				// TrimExcess gives back the memory left over from a long run.
+				pointPairList.Clear();
+				pointPairList.TrimExcess();
 			}
 			_Zgc.Refresh();
 		}

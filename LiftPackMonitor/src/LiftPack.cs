@@ -618,7 +618,7 @@ namespace LiftPackMonitor
             {
                 // Little-endian split: byte i takes bits 8i to 8i+7, so the command code goes out
                 // in Data[0].
-                tcmsg1.Data[i] = (byte)(value >> i * 8 & (ulong)0xff);
+                tcmsg1.Data[i] = (byte)(value >> i * 8 & 0xff);
             }
             CanBus.WriteMessage(ref tcmsg1);
         }

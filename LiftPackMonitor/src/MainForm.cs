@@ -283,8 +283,7 @@ namespace LiftPackMonitor
         {
             Stop();
             Helpers.Sleep(1000);
-            int selectedIndex = CbBcmSelector.SelectedIndex;
-            switch (selectedIndex)
+            switch (CbBcmSelector.SelectedIndex)
             {
                 case 0:
                     Program.Pack.GlobalMessageId = 0x1C2;

@@ -654,7 +654,7 @@ namespace LiftPackMonitor.Controls
             // modules and all others get two; the count is sent 200 ms after the type.
             Program.Pack.WriteToCan("setPackType", (ulong)this.cobPackType.SelectedIndex + 1);
             Helpers.Sleep(200);
-            if (this.cobPackType.SelectedIndex + 1 == 4 || this.cobPackType.SelectedIndex + 1 == 5)
+            if ((PackType)(this.cobPackType.SelectedIndex + 1) == PackType.M36 || (PackType)(this.cobPackType.SelectedIndex + 1) == PackType.X36)
                 Program.Pack.WriteToCan("setBmsCount", 3);
             else
                 Program.Pack.WriteToCan("setBmsCount", 2);

@@ -43,8 +43,8 @@ namespace LiftPackMonitor.Controls
                 }
                 return;
             }
-            TimeSpan tSetTimeSpan = TimeSpan.FromSeconds(++rampTime);
-            tbTime.Text = "Time Elasped: " + tSetTimeSpan.ToString(@"hh\:mm\:ss");
+            TimeSpan elapsed = TimeSpan.FromSeconds(++rampTime);
+            tbTime.Text = "Time Elasped: " + elapsed.ToString(@"hh\:mm\:ss");
         }
 
         private void ConnectCanBus(object sender, EventArgs e)

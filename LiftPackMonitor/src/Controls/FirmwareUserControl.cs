@@ -194,7 +194,7 @@ namespace LiftPackMonitor.Controls
                         return;
                     }
 
-                    if (Program.Pack.Bcm.FirmwareVersion == (ulong)0)
+                    if (Program.Pack.Bcm.FirmwareVersion == 0)
                     {
                         MessageBox.Show("The Pack is not ready yet. Please wait for a few seconds and try again and if the problem persists restart the application and try again.", Settings.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return;
@@ -222,7 +222,7 @@ namespace LiftPackMonitor.Controls
                 {
                     // A path containing "11111111" skips the save; the restore step still asks for
                     // a file.
-                    if (!_FirmwareSettingsFilePath.Contains("11111111"))
+                    if (!_FirmwareSettingsFilePath.Contains(Pack.DefaultSerialNo))
                     {
                         _SaveSettingsTask = SaveSettings(_FirmwareSettingsFilePath);
                     }
@@ -975,15 +975,15 @@ namespace LiftPackMonitor.Controls
                 {
                     if (settings.Bcm.TransducerValue == 200)
                     {
-                        Program.Pack.WriteToCan("changeTransducer", (ulong)0);
+                        Program.Pack.WriteToCan("changeTransducer", 0);
                     }
                     else if (settings.Bcm.TransducerValue == 300)
                     {
-                        Program.Pack.WriteToCan("changeTransducer", (ulong)1);
+                        Program.Pack.WriteToCan("changeTransducer", 1);
                     }
                     else if (settings.Bcm.TransducerValue == 500)
                     {
-                        Program.Pack.WriteToCan("changeTransducer", (ulong)2);
+                        Program.Pack.WriteToCan("changeTransducer", 2);
                     }
                 })
                     .ContinueWith(t => { new Task(() => { }).Wait(_RestoreMesaageInterval); })

@@ -95,7 +95,7 @@ namespace LiftPackMonitor.Controls
             {
                 // Cell index is module times 4 plus column, so module 1 column 2 is cell 6. The
                 // 100 ms pause spaces out successive frames.
-                Program.Pack.SetQuantumValues(2, bmsm * 4 + i, (int)this.BleedOffNUD[bmsm, i].Value);
+                Program.Pack.SetQuantumValues((int)SetParameters.BleedOff, bmsm * 4 + i, (int)this.BleedOffNUD[bmsm, i].Value);
                 Helpers.Sleep(100);
             }
         }
@@ -108,7 +108,7 @@ namespace LiftPackMonitor.Controls
             // "btnSet7" gives 6. Renaming a Set button changes which cell it writes.
             int pos = int.Parse(btn.Name.Substring(btn.Name.LastIndexOf('t') + 1)) - 1;
 
-            Program.Pack.SetQuantumValues(2, pos, (int)this.BleedOffNUD[bmsm, pos % 4].Value);
+            Program.Pack.SetQuantumValues((int)SetParameters.BleedOff, pos, (int)this.BleedOffNUD[bmsm, pos % 4].Value);
         }
 
         private void BtnEnableDisable_Click(object sender, EventArgs e)
@@ -116,7 +116,7 @@ namespace LiftPackMonitor.Controls
             int enableState = Program.Pack.Bcm.QuantumBalancing == State.Enabled ? 0 : 1;
             // The low byte holds 4 and the flag sits from bit 8. It asks for the opposite of the
             // last read state, so enabling sends 4 + 256 = 260.
-            ulong param = (4 + ((ulong)enableState << 8));
+            ulong param = ((ulong)SetParameters.Enable + ((ulong)enableState << 8));
 
             Program.Pack.WriteToCan("setQuantumBalancing", param);
         }
@@ -132,7 +132,7 @@ namespace LiftPackMonitor.Controls
             {
                 // The trigger is sent as hundredths above 2.00, so 3.48 goes out as 148. The
                 // control's 2.00 to 4.00 range keeps it within 0 to 200.
-                Program.Pack.SetQuantumValues(0, i, (int)(this.TriggerNUD[i].Value * 100 - 200));
+                Program.Pack.SetQuantumValues((int)SetParameters.VoltageTable, i, (int)(this.TriggerNUD[i].Value * 100 - 200));
                 Helpers.Sleep(100);
             }
         }
@@ -140,7 +140,7 @@ namespace LiftPackMonitor.Controls
         private void BtnSetTrigger_Click(object sender, EventArgs e)
         {
             int i = int.Parse(((Button)sender).Tag.ToString());
-            Program.Pack.SetQuantumValues(0, i, (int)(this.TriggerNUD[i].Value * 100 - 200));
+            Program.Pack.SetQuantumValues((int)SetParameters.VoltageTable, i, (int)(this.TriggerNUD[i].Value * 100 - 200));
         }
 
         private void BtnSetFactors_Click(object sender, EventArgs e)
@@ -149,7 +149,7 @@ namespace LiftPackMonitor.Controls
             {
                 // The factor is sent in thousandths, so 0.225 goes out as 225 and the control's
                 // maximum of 65 as 65000.
-                Program.Pack.SetQuantumValues(1, i, (int)(this.FactorNUD[i].Value * 1000));
+                Program.Pack.SetQuantumValues((int)SetParameters.TimeQuanta, i, (int)(this.FactorNUD[i].Value * 1000));
                 Helpers.Sleep(100);
             }
         }
@@ -157,7 +157,7 @@ namespace LiftPackMonitor.Controls
         private void BtnSetFactor_Click(object sender, EventArgs e)
         {
             int i = int.Parse(((Button)sender).Tag.ToString());
-            Program.Pack.SetQuantumValues(1, i, (int)(this.FactorNUD[i].Value * 1000));
+            Program.Pack.SetQuantumValues((int)SetParameters.TimeQuanta, i, (int)(this.FactorNUD[i].Value * 1000));
         }
     }
 }

@@ -106,7 +106,7 @@ namespace LiftPackMonitor.Controls
                 // ArgumentOutOfRangeException.
                 switch (resposeCode)
                 {
-                    case (byte)0x75:    // Discharge temperatures
+                    case 0x75:    // Discharge temperatures
                         {
                             nudHighestDischargeTempCutoff.Value = Program.Pack.Bcm.HighestDischargeTemperatureCutoff;
                             nudHighestDischargeTempChug.Value = Program.Pack.Bcm.HighestDischargeTemperatureChug;
@@ -117,7 +117,7 @@ namespace LiftPackMonitor.Controls
                         }
                         break;
 
-                    case (byte)0x76:    // Charge temperatures
+                    case 0x76:    // Charge temperatures
                         {
                             nudHighestChargeTempCutoff.Value = Program.Pack.Bcm.HighestChargeTemperatureCutoff;
                             nudHighestChargeTempChug.Value = Program.Pack.Bcm.HighestChargeTemperatureChug;
@@ -128,7 +128,7 @@ namespace LiftPackMonitor.Controls
                         }
                         break;
 
-                    case (byte)0x77:    // Temperature Control State
+                    case 0x77:    // Temperature Control State
                         {
                             // Setting Checked from code does not raise Click, so refreshing these
                             // boxes never sends a write back to the controller.
@@ -190,7 +190,7 @@ namespace LiftPackMonitor.Controls
         private void btnReadTempComp_Click(object sender, EventArgs e)
         {
             rtbTempComps.Clear();
-            ((List<Tuple<int, int>>)Program.Pack.Bcm.TemperatureCompensations).Clear();
+            Program.Pack.Bcm.TemperatureCompensations.Clear();
             Program.Pack.GetTemperatureCompensations();
         }
 
@@ -239,7 +239,7 @@ namespace LiftPackMonitor.Controls
                     return;
                 }
 
-                Task firstTask = Task.Run(() =>
+                Task task = Task.Run(() =>
                 {
                     BeginInvoke(new Action(() =>
                     {
@@ -252,7 +252,7 @@ namespace LiftPackMonitor.Controls
                     // Chaining each entry as a continuation sends the writes one at a time, in the
                     // dictionary's enumeration order. C# 5 and later give each foreach iteration
                     // its own item, so each continuation sends its own entry.
-                    firstTask = firstTask.ContinueWith(t =>
+                    task = task.ContinueWith(t =>
                     {
                         Program.Pack.SetTemperatureCompensation(item.Key, item.Value);
 
@@ -275,7 +275,7 @@ namespace LiftPackMonitor.Controls
                 }
                 // ContinueWith runs even when an earlier step faulted, so the progress bar is
                 // hidden after the last write whether or not a write threw.
-                firstTask.ContinueWith(t => {
+                task.ContinueWith(t => {
                     BeginInvoke(new Action(() =>
                     {
                         pbFillTable.Hide();
